@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VectorDraw.Geometry;
-using VectorDraw.Professional;
+using vdPrimaries = VectorDraw.Professional.vdPrimaries;
 using DrareRel;
 namespace DaldaDex
 {

@@ -1,29 +1,7 @@
 using DrareRel;
-using CQVariouBTR;
-using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands.Internal;
-using DevExpress.XtraSpreadsheet.Menus.Internal;
-using DevExpress.XtraSpreadsheet.Model;
-using DevExpress.XtraSpreadsheet.View;
 using System.IO;
 using System.Text;
 using System.Windows.Forms;
-using VectorDraw.Actions;
-using VectorDraw.Geometry;
-using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.Actions;
-using VectorDraw.Professional.CommandLineObjects;
-using VectorDraw.Professional.ControlObjects;
-using VectorDraw.Professional.Dialogs.CommandLines;
-using VectorDraw.Professional.ModelessDialog.VDPropertyInformation;
-using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.vdLine_Types;
-using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdUCSs;
-using VectorDraw.Render;
-using VectorDraw.Serialize;
-using VectorDraw.VdMath;
 using static DaldaDex.frmVdFramed;
 
 namespace DaldaDex

@@ -1,4 +1,3 @@
-using DevExpress.Spreadsheet;
 
 namespace DaldaDex
 {

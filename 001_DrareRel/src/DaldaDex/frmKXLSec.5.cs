@@ -1,12 +1,8 @@
 using DrareRel;
-using DevExpress.Spreadsheet;
-using DevExpress.Utils;
-using DevExpress.XtraSpreadsheet;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 

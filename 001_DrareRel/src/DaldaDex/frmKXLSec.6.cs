@@ -4,11 +4,8 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
-using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using static VectorDraw.Professional.vdCollections.vdLineTypes;
 
 namespace DaldaDex
 {

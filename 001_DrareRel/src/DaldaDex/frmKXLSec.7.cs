@@ -1,5 +1,4 @@
 using DrareRel;
-using CQDelauney;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -7,7 +6,6 @@ using System.Windows.Forms;
 using VectorDraw.Geometry;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
 
 namespace DaldaDex

@@ -2,16 +2,8 @@ using System.IO;
 using System.Text;
 using System.Windows.Forms;
 
-using DevExpress.Data;
 using DevExpress.Spreadsheet;
-using DevExpress.XtraSpreadsheet.Commands;
 
-using VectorDraw.Actions;
-using VectorDraw.Serialize;
-using VectorDraw.Generics;
-using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.vdObjects;
 
 using DrareRel;
 

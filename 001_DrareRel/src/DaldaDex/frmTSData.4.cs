@@ -1,21 +1,10 @@
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using VectorDraw.Geometry;
-using VectorDraw.Render;
-using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.vdFigures;
-using VectorDraw.Serialize;
-using VectorDraw.Professional.vdPrimaries;
 using DrareRel;
 using System.IO;
-using VectorDraw.Professional.vdObjects;
 using Rectangle = System.Drawing.Rectangle;
 using System.Text;
-using VectorDraw.Professional.CommandLine;
-using VectorDraw.Professional.Utilities;
-using DevExpress.Spreadsheet;
 
 namespace DaldaDex
 {

@@ -598,7 +598,7 @@ namespace DaldaDex
             { }
         }
 
-        public bool DrawPointText(List<DrareRel.gcPoint> xPointList, string xStyle, double xFontSize, short xFontOr, short xColorIndex)
+        public bool DrawPointText(List<DrareRel.gcPoint> xPointList, string xStyle, double dTxtHeight, short sOrientation, short scolor)
         {
             try
             {
@@ -649,7 +649,7 @@ namespace DaldaDex
                     }
 
                     xTextFigureList.Add(DrawPointText1(Doc, xPointList[i].X, xPointList[i].Y, xPointList[i].Z,
-                        sb.ToString(), xFontSize, xColorIndex, xFontOr));
+                        sb.ToString(), dTxtHeight, scolor, sOrientation));
                     sb.Clear();
                 }
 

@@ -6,7 +6,6 @@ using DevExpress.Spreadsheet;
 using DevExpress.XtraSpreadsheet.Menu;
 using DrareRel;
 using CQDelauney;
-using DevExpress.Utils.Menu;
 
 namespace DaldaDex
 {

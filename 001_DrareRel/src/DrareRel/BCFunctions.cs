@@ -8,10 +8,8 @@ namespace DrareRel
     using System.Xml.Serialization;
     using VectorDraw.Professional.Dialogs;
     using VectorDraw.Professional.vdCollections;
-    using VectorDraw.Professional.vdFigures;
     using VectorDraw.Professional.vdObjects;
     using VectorDraw.Professional.vdPrimaries;
-    using VectorDraw.Professional.ConstValues;
     using VectorDraw.Professional.Constants;
     using System.Drawing;
     using System.Collections.Generic;

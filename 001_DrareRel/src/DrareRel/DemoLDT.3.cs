@@ -1,13 +1,6 @@
 using System;
 using System.Windows.Forms;
 using System.Collections.Generic;
-using VectorDraw.Geometry;
-using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdCollections;
-using VectorDraw.Render;
-using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.Constants;
-using VectorDraw.Serialize;
 
 namespace DrareRel
 {
@@ -15,7 +8,7 @@ namespace DrareRel
     /// Static source of built-in sample survey data plus plain-text writers and the tree menu;
     /// every member works without an instance or drawing document.
     /// </summary>
-    public static class DemoLDT
+    public static partial class DemoLDT
     {
         /// <summary>
         /// Each row holds three comma-separated numbers; the first row starts at 0, so the first

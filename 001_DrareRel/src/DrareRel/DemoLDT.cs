@@ -5,9 +5,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using VectorDraw.Geometry;
-using VectorDraw.Generics;
-using VectorDraw.SpecialChars;
 
 namespace DrareRel
 {

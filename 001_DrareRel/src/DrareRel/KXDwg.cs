@@ -1,9 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using VectorDraw.Actions;
 using VectorDraw.Professional.vdFigures;
-using VectorDraw.Professional.vdObjects;
 
 namespace DrareRel
 {

@@ -1,5 +1,4 @@
 using System;
-using VectorDraw.Geometry;
 
 namespace DrareRel
 {

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VectorDraw.Professional.vdObjects;
-using VectorDraw.Serialize;
 
 namespace DrareRel
 {

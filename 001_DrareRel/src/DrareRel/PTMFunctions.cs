@@ -1,12 +1,9 @@
 using System;
 using System.Collections.Generic;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Serialize;
 using System.IO;
 using System.Xml.Serialization;
 using System.Windows.Forms;
-using DevExpress.Utils;
 namespace DrareRel
 {
     /// <summary>

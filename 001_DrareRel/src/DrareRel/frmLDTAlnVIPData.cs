@@ -4,14 +4,8 @@ using System.Data;
 using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
-using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdFigures;
 
-using VectorDraw.Geometry;
-using VectorDraw.Serialize;
-using VectorDraw.Professional.ActionUtilities.ActionTools;
 namespace DrareRel
 {
     public partial class frmLDTAlnVIPData : Form

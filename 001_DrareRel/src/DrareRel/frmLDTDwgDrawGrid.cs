@@ -8,21 +8,11 @@ using System.Resources;
 using System.Windows.Forms;
 
 using VectorDraw.Geometry;
-using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.ActionUtilityDialog;
-using VectorDraw.Professional.Actions;
 using VectorDraw.Professional.Constants;
-using VectorDraw.Professional.Exceptions;
-using VectorDraw.Professional.PrimaryObjects;
-using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdTables;
-using VectorDraw.Serialize;
-using VectorDraw.Professional.Dialogs;
 
-using CSCGeoMethods;
 
 namespace DrareRel
 {

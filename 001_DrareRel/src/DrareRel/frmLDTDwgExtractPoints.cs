@@ -3,9 +3,6 @@ using System.Drawing;
 using System.Windows.Forms;
 using System.IO.Ports;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Professional.vdFigures;
-using DevExpress.XtraSpreadsheet;
 
 namespace DrareRel
 {

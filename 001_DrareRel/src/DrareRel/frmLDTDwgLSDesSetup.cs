@@ -3,15 +3,7 @@ using System.Data;
 using System.Windows.Forms;
 using System.Collections.Generic;
 
-using VectorDraw.Serialize;
-using VectorDraw.Geometry;
-using VectorDraw.Generics;
-using VectorDraw.Professional.IO;
-using VectorDraw.Professional.vdCollections;
-using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.ActionUtilities;
-using VectorDraw.Professional.Constants;
 
 namespace DrareRel
 {

@@ -2,9 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using System.IO;
-using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.Actions;
-using VectorDraw.Geometry;
 namespace DrareRel
 {
     public partial class frmLDTFileAutoRunExecute : Form

@@ -3,23 +3,14 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using VectorDraw.Professional.vdCollections;
 using VectorDraw.Professional.vdObjects;
-using VectorDraw.Professional.vdPrimaries;
-using VectorDraw.Geometry;
-using VectorDraw.Render;
 using System.Drawing;
 using System.Xml.Serialization;
 
 
 using System.Xml;
-using VectorDraw.Actions;
-using VectorDraw.Serialize;
-using VectorDraw.Professional.vdCommandLine;
-using DevExpress.Spreadsheet;
 
-using VDrawBaseControl;
 
 using System.Linq;
-using gr = VectorDraw.Geometry;
 
 namespace DrareRel
 {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using VectorDraw.Geometry;
-using VectorDraw.Professional.vdObjects;
 using VectorDraw.Professional.vdFigures;
 using VectorDraw.Professional.Constants;
 using VectorDraw.Professional.vdPrimaries;

@@ -1,7 +1,5 @@
 using System;
 using System.Collections.Generic;
-using VectorDraw.Professional.vdCollections;
-using VectorDraw.Serialize;
 
 namespace DrareRel
 {
