@@ -14,6 +14,44 @@ namespace DaldaDex
         public frmVdFramed()
         {
             InitializeComponent();
+            AddPointsCommands();
+            AddAlignmentCommands();
+            AddStringsCommands();
+            AddContoursCommands();
+            AddDrawingsCommands();
+            AddCrossSectionsCommands();
+            AddSheetToolsCommands();
+            AddDemoCommands();
+        }
+
+        // Each group of commands is built in its own part of this class, frmVdFramed.<group>.cs.
+        partial void AddPointsCommands();
+        partial void AddAlignmentCommands();
+        partial void AddStringsCommands();
+        partial void AddContoursCommands();
+        partial void AddDrawingsCommands();
+        partial void AddCrossSectionsCommands();
+        partial void AddSheetToolsCommands();
+        partial void AddDemoCommands();
+
+        /// <summary>
+        /// Adds a top-level menu to the main menu.
+        /// </summary>
+        ToolStripMenuItem AddMenu(string xText)
+        {
+            ToolStripMenuItem xMenu = new ToolStripMenuItem(xText);
+            mnuMain.Items.Add(xMenu);
+            return xMenu;
+        }
+
+        /// <summary>
+        /// Adds a command to a menu.
+        /// </summary>
+        ToolStripMenuItem AddCommand(ToolStripMenuItem xMenu, string xText, EventHandler xClick)
+        {
+            ToolStripMenuItem xItem = new ToolStripMenuItem(xText, null, xClick);
+            xMenu.DropDownItems.Add(xItem);
+            return xItem;
         }
 
         public vdDocument ActiveDocument
@@ -33,6 +71,7 @@ namespace DaldaDex
             ProcessCodeDefs.xDeserialize();
             gPrisms.xDeserialize();
             KXParamRangeValues.xDeserialize();
+            KXSettings.xDeserialize();
             Text = "DrareRel - " + BelviLio.PathProj;
             return true;
         }

@@ -75,6 +75,23 @@ namespace DrareRel
 
             mVideoName = "";
         }
+
+        /// <summary>
+        /// The open project's settings, kept in Settings\KXSettings.XML. The stores over its lists
+        /// (gFonts, KXLevels, DwgDetails, KXBuildDefs, LSDesDefs, LSDwgDefs, gPointsPlans …) read and
+        /// change them here; a project without the file starts with empty lists.
+        /// </summary>
+        public static KXSettings Current = new KXSettings();
+
+        public static void xDeserialize()
+        {
+            Current = (KXSettings)BCFunctions.XMLDeserialize(new KXSettings(), BelviLio.PathSettings + "KXSettings.XML");
+        }
+
+        public static void xSerialize()
+        {
+            BCFunctions.XMLSerialize(Current, BelviLio.PathSettings + "KXSettings.XML");
+        }
     }
     /// <summary>
     /// All fields default to zero.
