@@ -142,8 +142,15 @@ namespace DrareRel
         }
     }
 
-    // The cross-section settings lists that KXSettings holds.
-    [Serializable] public class KXParameter { }
+    /// <summary>A named parameter with the value it takes where no range of KXParamRangeValues covers the chainage.</summary>
+    [Serializable]
+    public class KXParameter
+    {
+        public string xName = "";
+        public double xValue;
+    }
+
+    // The other cross-section settings lists that KXSettings holds.
     [Serializable] public class KXTypeCondition { }
     [Serializable] public class KXAreaDefn { }
     [Serializable] public class KXLenDef { }

@@ -14,7 +14,7 @@ namespace DrareRel
         internal static List<KXDwgDetails1> mTypeDwgDetails1;
         private static short mTypeNo;
 
-        private static double mCh;
+        internal static double mCh;
 
         internal static double mVS;
         internal static double mHS;
@@ -72,7 +72,7 @@ namespace DrareRel
 
         }
 
-        private static bool DrawCS(double xCH)
+        internal static bool DrawCS(double xCH)
         {
             try
             {
@@ -521,7 +521,7 @@ namespace DrareRel
                 VectorDraw.Professional.vdPrimaries.vdLineType lt;
                 lt = mVDDocument.LineTypes.FindName(xLineType);
                 mVDDocument.ActiveLineType = lt;
-                mVDDocument.ActivePenColor.ColorIndex = 6;
+                mVDDocument.ActivePenColor.ColorIndex = xColor;
                 vdPolyline lPolyLine = new vdPolyline(mVDDocument);
                 lPolyLine.LineWeight = xlw;
                 for (int i = 0; i < xPoints.Count; i++)

@@ -3522,7 +3522,7 @@ namespace DrareRel
                         double Val = 0;
                         if (xFlag)
                         {
-                            if (KXParamChValues.GetValue(xLSDwgDef.V2, chainages[i], out Val))
+                            if (KXParamRangeValues.GetValue(xLSDwgDef.V2, chainages[i], out Val))
                             {
                                 xPoints.Add(new gPoint(chainages[i], Val));
                             }
