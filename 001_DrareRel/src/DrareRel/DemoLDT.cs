@@ -1,6 +1,4 @@
-using DrareRel.Civil;
 using DrareRel.Documents;
-using DrareRel.DrawPointString;
 using System;
 using System.Collections.Generic;
 using System.IO;
