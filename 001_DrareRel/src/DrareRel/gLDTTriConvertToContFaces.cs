@@ -11,16 +11,19 @@ namespace DrareRel
     {
         /// <summary>
         /// RLS must be sorted ascending, as the split routines walk it in order. A triangle that
-        /// fails is skipped and the loop continues.
+        /// fails is skipped and the loop continues. The group's stored faces are replaced.
         /// </summary>
         internal static bool TriConvertToContFaces(List<gcTraingle> TriList, List<double> RLS, string PtGrName) 
         {
             try
             {
+                ContourFaces.xDeserialize(PtGrName);
+                ContourFaces.Clear();
                 for (int i = 0; i < TriList.Count; i++)
                 {
                     TriConvertToContFaces1(TriList[i], RLS, PtGrName);
                 }
+                ContourFaces.xSerialize();
                 return true;
             }
             catch (Exception ex)
@@ -44,9 +47,8 @@ namespace DrareRel
                 gcPoint PM1 = new gcPoint();
                 int x = SetPTPMPB(Tri, ref PT, ref PM, ref PB);
                 PM1.Z = PM.Z;
-                // Divides by PT.Z − PB.Z, so a flat triangle gives non-finite coordinates instead
-                // of throwing.
-                InterpolatePoint(PB, PT, ref PM1);          
+                // A flat triangle has no height to interpolate over; it is all lower part.
+                if (PT.Z == PB.Z) PM1 = new gcPoint(PT.X, PT.Y, PT.Z); else InterpolatePoint(PB, PT, ref PM1);          
                 SplitTriangleB(PB, PM, PM1, RLS, PtGrName);
                 SplitTriangleT(PT, PM, PM1, RLS, PtGrName);
                 return true;
@@ -66,10 +68,6 @@ namespace DrareRel
         {
             try
             {
-                ContourFaces.xDeserialize(PtGrName);
-                // The stored faces are cleared right after loading, so only this call's faces are
-                // saved.
-                ContourFaces.Clear();
                 gcPoint PA1 = new gcPoint();
                 gcPoint PA1PM = new gcPoint();
                 gcPoint PA2 = new gcPoint();
@@ -110,7 +108,6 @@ namespace DrareRel
                     InterpolatePoint(PB, PM, ref PA1PM); InterpolatePoint(PB, PM1, ref PA2PM);
                     ContourFaces.Add(new LDTContourFace(PA1PM, PA2PM, PA2, PA1, RLList[j - 1]));
                 }
-                ContourFaces.xSerialize();
                 return true;
             }
             catch (Exception ex)
@@ -126,8 +123,6 @@ namespace DrareRel
         {
             try
             {
-                ContourFaces.xDeserialize(PtGrName);
-                ContourFaces.Clear();
                 gcPoint PA1 = new gcPoint();
                 gcPoint PA1PM = new gcPoint();
                 gcPoint PA2 = new gcPoint();
@@ -175,7 +170,6 @@ namespace DrareRel
                     }
 
                 }
-                ContourFaces.xSerialize();
                 return true;
             }
             catch 
@@ -203,9 +197,8 @@ namespace DrareRel
         }
 
         /// <summary>
-        /// Orders the triangle's vertices by elevation into top, middle and bottom. Some
-        /// equal-elevation cases, and Z1 ≤ Z2 ≤ Z1 &lt; Z3 orderings where the innermost test
-        /// fails, leave the points unassigned. The return value is always 0.
+        /// Orders the triangle's vertices by elevation into top, middle and bottom. The return
+        /// value is always 0.
         /// </summary>
         private static int SetPTPMPB(gcTraingle Tri, ref gcPoint PT, ref gcPoint PM, ref gcPoint PB)
         {
@@ -254,9 +247,9 @@ namespace DrareRel
                     }
                     else
                     {
-                        if(Tri.Z3 > Tri.Z1)
+                        if(Tri.Z3 >= Tri.Z1)
                         {
-                            if(Tri.Z2 > Tri.Z1)
+                            if(Tri.Z2 >= Tri.Z1)
                             {
                                 PT = new gcPoint(Tri.X3, Tri.Y3, Tri.Z3);
                                 PM = new gcPoint(Tri.X2, Tri.Y2, Tri.Z2);
