@@ -880,8 +880,8 @@ namespace DrareRel
                         // A flag not listed here leaves the cell as an empty string.
                         if(xFlag == "OS") xTemp = qx.OS.ToString();
                         else if (xFlag == "RL") xTemp = qx.Z.ToString();
-                        else if (xFlag == "X") xTemp = qx.Z.ToString();
-                        else if (xFlag == "Y") xTemp = qx.Z.ToString();
+                        else if (xFlag == "X") xTemp = qx.X.ToString();
+                        else if (xFlag == "Y") xTemp = qx.Y.ToString();
 
                         DGVPointsData.Rows[RowNo].Cells[j + 1].Value = xTemp;
                     }
