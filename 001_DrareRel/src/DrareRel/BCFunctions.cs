@@ -545,6 +545,7 @@ namespace DrareRel
                 do
                 {
                     TryTimes += 1;
+                    if (xPoints.Count == 0) break;
                     int TmpNest = FindNearest(xPoints, TmpPTs[TmpPTs.Count - 1]);
                     int TmpLast = FindNearest(xPoints, TmpLastPTs[TmpLastPTs.Count - 1]);
                     double L1;
