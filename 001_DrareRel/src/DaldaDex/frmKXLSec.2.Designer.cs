@@ -815,48 +815,48 @@ namespace DaldaDex
             try
             {
                 string xName = BelviLio.PathProj + "\\Lines.xls";
-                if(xName!=null)
+                if (System.IO.File.Exists(xName))
                 {
                    SpShLines.Document.LoadDocument(xName);
                 }
 
                 xName = BelviLio.PathProj + "\\BTR.xls";
-                if (xName != null)
+                if (System.IO.File.Exists(xName))
                 {
                     SpShBTR.Document.LoadDocument(xName);
                 }
                 xName = BelviLio.PathProj + "\\TTR.xls";
-                if (xName != null)
+                if (System.IO.File.Exists(xName))
                 {
                     SpShTTR.Document.LoadDocument(xName);
                 }
 
                 xName = BelviLio.PathProj + "\\VIP.xls";
-                if (xName != null)
+                if (System.IO.File.Exists(xName))
                 {
                     SpShVIP.Document.LoadDocument(xName);
                 }
 
                 xName = BelviLio.PathProj + "\\SE.xls";
-                if (xName != null)
+                if (System.IO.File.Exists(xName))
                 {
                     SpShSE.Document.LoadDocument(xName);
                 }
 
                 xName = BelviLio.PathProj + "\\HIP.xls";
-                if (xName != null)
+                if (System.IO.File.Exists(xName))
                 {
                     SpShHIP.Document.LoadDocument(xName);
                 }
 
                 xName = BelviLio.PathProj + "\\Structures.xls";
-                if (xName != null)
+                if (System.IO.File.Exists(xName))
                 {
                    SpShStr.Document.LoadDocument(xName);
                 }
 
                 xName = BelviLio.PathProj + "\\Settings.xls";
-                if (xName != null)
+                if (System.IO.File.Exists(xName))
                 {
                    SpShSettings.Document.LoadDocument(xName);
                 }

@@ -541,7 +541,7 @@ namespace DaldaDex
                 // save.
                 SaveSettingBTRSeq();
 
-                BCFunctions.xXMLSerialize<CQKeyValuePair>(mLstSettings, mSettingFileName);
+                BCFunctions.XMLSerialize(mLstSettings, mSettingFileName);
 
             }
             catch

@@ -525,7 +525,7 @@ namespace DaldaDex
                 DrawDatumRLs();
                 DrawTTR();
                 DrawBTR();
-                string lfname = DrareRel.BelviLio.Drive + DrareRel.BelviLio.PathProj + @"\DWGLS\LS.DXF";
+                string lfname = DrareRel.BelviLio.PathProj + @"\DWG_LS\LS.DXF";
                 // Any existing LS.DXF is deleted before SaveAs, so the file is always replaced by
                 // the new drawing.
                 if(System.IO.File.Exists(lfname))

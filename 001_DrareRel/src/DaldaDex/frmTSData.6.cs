@@ -79,6 +79,8 @@ namespace DaldaDex
         {
             try
             {
+                mLstStrPts = new List<gStringPoint>();
+                mLstCalcPoints = new List<gcPoint>();
                 LoadPoints();
                 // Duplicates are removed before the codes are collected, so each string is built
                 // from the cleaned points.
