@@ -480,7 +480,6 @@ namespace DrareRel
             this.mnuImportLandXML.Name = "mnuImportLandXML";
             this.mnuImportLandXML.Size = new System.Drawing.Size(224, 22);
             this.mnuImportLandXML.Text = "Read From LandXM";
-            this.mnuImportLandXML.Visible = false;
             this.mnuImportLandXML.Click += new System.EventHandler(this.mnuImportLandXML_Click);
             // 
             // toolStripSeparator12

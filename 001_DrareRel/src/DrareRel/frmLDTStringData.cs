@@ -101,7 +101,7 @@ namespace DrareRel
 
                 this.Cursor = Cursors.WaitCursor;
 
-                if (MyDialog.FileName != "" || MyDialog.FileName != null)
+                if (MyDialog.FileName != "" && MyDialog.FileName != null)
                 {
                     fname = MyDialog.FileName;
 
@@ -624,6 +624,8 @@ namespace DrareRel
                                 XmlAttribute xStrNode = xGranParent.Attributes["name"];
                                 if (xStrNode != null)
                                 {
+                                    // The master string matched before this one is saved first.
+                                    if (xStrName != "") { xLXMLAddMDataToList3(xStrName, xPntList, xChainage); Strings.Name = xStrName; Strings.xSerialize(); }
                                     // When the grandparent holds several PntList3D children, the
                                     // last one wins.
                                     foreach (XmlNode x3dStr in xGranParent.ChildNodes)
@@ -634,7 +636,7 @@ namespace DrareRel
                                         }
                                     }
 
-                                    gEntitys.AddStrEntity("String", xStrNode.Value, "0", "SOLID");
+                                    gEntitys.AddStrEntity("STR", xStrNode.Value, "0", "SOLID");
 
                                     Strings.Clear (false);
 
@@ -649,9 +651,8 @@ namespace DrareRel
                         }
                     }
                 }
-                // Points are added once, after the loop, and each match clears the list. So only
-                // the last master string found, and the last "chainage" value seen anywhere in the
-                // file, reach Strings.
+                // The last master string is saved after the loop. Each string takes the last
+                // "chainage" value seen before the next match.
                 xLXMLAddMDataToList3(xStrName, xPntList, xChainage);
 
                 Strings.Name = xStrName;
@@ -707,7 +708,7 @@ namespace DrareRel
                                             xStrName = xStrNode.Value;
                                             xPntList = x3dStr.InnerText;
 
-                                            gEntitys.AddStrEntity("String", xStrNode.Value, "0", "SOLID");
+                                            gEntitys.AddStrEntity("STR", xStrNode.Value, "0", "SOLID");
 
                                             Strings.Clear(false);
 
