@@ -943,7 +943,7 @@ namespace DrareRel
 
 
                 Application.UserAppDataRegistry.SetValue("AssignHIPRadiusAll", System.Convert.ToString(Value));
-                this.chkRetainOddChange.Checked = true;
+                this.chkRetainOddChange.Checked = false;
                 HIPPoints.AssignRadusToAll(Value);
 
                 HIPPoints.PopGrid(DGVHIP);
@@ -970,7 +970,7 @@ namespace DrareRel
 
                 Application.UserAppDataRegistry.SetValue("AssignHIPTLAll", Convert.ToString(Value));
                 HIPPoints.AssignTLToAll(Value);
-                this.chkRetainOddChange.Checked = true;
+                this.chkRetainOddChange.Checked = false;
                 HIPPoints.PopGrid(DGVHIP);
 
 
@@ -1500,7 +1500,7 @@ namespace DrareRel
                     }
                 }
                 this.RbtnHIP_CheckedChanged(sender, e);
-                mFormat = "CH,X,YR,LS,V,E";
+                mFormat = "CH,X,Y,R,Ls,V,e";
                 HIPPoints.SetGridColumns(DGVHIP, mFormat);
                 DGVHIP.Refresh();
             }

@@ -746,8 +746,8 @@ namespace DrareRel
                     KXPoint xPT = new KXPoint();
                     if (KXCS.GetPointFromNameAnyType(mSelPtName,out xPT)) 
                     {
-                        // Only the chainage and the point's Y are passed for a VIP.
-                        VIPPoints.Add(new LDTVIPPoint(mChs[i], xPT.Y));
+                        // Only the chainage and the point's level (Z) are passed for a VIP.
+                        VIPPoints.Add(new LDTVIPPoint(mChs[i], xPT.Z));
 
                      }
  
