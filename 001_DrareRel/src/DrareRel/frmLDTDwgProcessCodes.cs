@@ -1344,9 +1344,9 @@ namespace DrareRel
                 gPointsPlans.DrawPointPlan(mDocument, TV, xPoints);
 
                 string xDwgName = xName + ".DXF";
-                // The file is named after the plan's root node and saved under the project's DWGCS
+                // The file is named after the plan's root node and saved under the project's DWG_CS
                 // folder. Any existing file of that name is deleted first so SaveAs can write it.
-                string xFullName = BelviLio.Drive + BelviLio.PrjName + "\\DWGCS\\" + xDwgName;
+                string xFullName = BelviLio.Drive + BelviLio.PrjName + "\\DWG_CS\\" + xDwgName;
                 if (System.IO.File.Exists(xFullName)) { System.IO.File.Delete(xFullName); }
                 mDocument.SaveAs(xFullName);
             }

@@ -162,14 +162,14 @@ namespace DrareRel
                 // level of 102.5 is drawn at y = 1025.
                 mMFY = Alignments.mVerScale;
 
-                mLSVIPRL = GetLSDesDef("LSVIPRL", "RL");
+                mLSVIPRL = GetLSDesDef("LSVIPR", "RL");
                 mLSVIPCH = GetLSDesDef("LSVIPCH", "CH");
                 mLSVIPLVC = GetLSDesDef("LSVIPLVC", "LC");
                 mLSVIPA = GetLSDesDef("LSVIPA", "A");
                 mLSVIPK = GetLSDesDef("LSVIPK", "Kd");
-                mLSVIPPVIRL = GetLSDesDef("LSVIPPVIRL", "VIP RL");
+                mLSVIPPVIRL = GetLSDesDef("LSVIPPVIR", "VIP RL");
                 mLSVIPPVICH = GetLSDesDef("LSVIPPVICH", "VIP CH");
-                mLSVIPLowHighRL = GetLSDesDef("LSVIPLowHighRL", "RL");
+                mLSVIPLowHighRL = GetLSDesDef("LSVIPLowHighR", "RL");
                 mLSVIPLowHighCH = GetLSDesDef("LSVIPLowHighCH", "CH");
                 mLSVIPLLine = GetLSDesDef("LSVIPLLine", "1");
                 mLSVIPdY = GetLSDesDef("LSVIPdY", "0");

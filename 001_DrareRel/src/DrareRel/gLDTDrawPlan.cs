@@ -204,11 +204,10 @@ namespace DrareRel
                 DefineDwgBlock(xVDDoc, xPlanDefs);
 
                 List<LDTHIPPointSTR> xPts = HIPPoints.GetListSTR();
-                // xPts holds the list fetched before CalcSTR, so the second check is reached only
-                // if CalcSTR fills that same list instance.
                 if (xPts.Count == 0)
                 {
                     HIPPoints.CalcSTR();
+                    xPts = HIPPoints.GetListSTR();
                     if (xPts.Count == 0)
                         return;
                 }
@@ -338,10 +337,8 @@ namespace DrareRel
                 xIns.InsertionPoint = insPoint;
                 xIns.PenColor.ColorIndex = 6;
                 xIns.Rotation = 0;
-                // Scales of zero are passed to the library as set here. No other scale is applied
-                // in this method.
-                xIns.Xscale = 0;
-                xIns.Yscale = 0;
+                xIns.Xscale = 1;
+                xIns.Yscale = 1;
                 xIns.CreateDefaultAttributes();
 
                 bool xBlank = true;

@@ -180,7 +180,7 @@ namespace DrareRel
                 // sort in chainage order. Fractions are rounded by the format.
                 string FileName = LSDef.V1 + "_" + String.Format("{0:000000}", mChFrom) + "_" + String.Format("{0:000000}", mChTo)
                                 + ".DXF";
-                string path = BelviLio.Drive + BelviLio.PrjName + "\\DWGLS" + "\\" + FileName;
+                string path = BelviLio.Drive + BelviLio.PrjName + "\\DWG_LS" + "\\" + FileName;
                 // Any existing drawing of the same range is removed before the new one is saved.
                 if (System.IO.File.Exists(path))
                 {
@@ -1182,7 +1182,7 @@ namespace DrareRel
 
                     for (int i = 0; i < xDwgLst.Count; i++)
                     {
-                        xDwgLst[i].V10 = Convert.ToString(i);
+                        xDwgLst[i].V10 = String.Format("{0:00}", i);
                         DistinctLNos.Add(i);
                     }
                 }
