@@ -1,7 +1,7 @@
 // Stand-in for the unavailable CAD component (VectorDraw), written for this port.
 // This file covers VectorDraw.Professional.vdObjects: the document (its tables, the one model
-// layout, erase/clear/reset, and SaveAs writing a minimal ASCII DXF), colours, hatch properties
-// and handles. Zoom, redraw and update do nothing.
+// layout, erase/clear/reset, SaveAs writing a minimal ASCII DXF, and Open reading one through
+// DxfReader.cs), colours, hatch properties and handles. Zoom, redraw and update do nothing.
 using System;
 using System.Drawing;
 using System.Globalization;
@@ -80,6 +80,12 @@ namespace VectorDraw.Professional.vdObjects
         /// <summary>Writes the model's entities as ASCII DXF. False on failure.</summary>
         public bool SaveAs(string file) => DxfWriter.Save(this, file);
         public bool SaveAs(string file, Image preview, string version) => SaveAs(file);
+
+        /// <summary>
+        /// Replaces the document's content (as New() does) with the drawing of an ASCII DXF file.
+        /// False, with the document untouched, when the file is missing or is not a whole DXF.
+        /// </summary>
+        public bool Open(string xFileName) => DxfReader.Open(this, xFileName);
 
         public void ActionRemoveAll(bool redraw) { }
         public vdSelection GetGripSelection() => new vdSelection();

@@ -1,8 +1,10 @@
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using DaldaDex;
+using VectorDraw.Professional.vdObjects;
 using Xunit;
 
 namespace DrareRel.Tests
@@ -134,6 +136,29 @@ namespace DrareRel.Tests
                 Assert.Equal(new Dictionary<string, int> { { "POLYLINE", 1 }, { "VERTEX", 11 }, { "SEQEND", 1 } }, DxfEntities(Demo("203_Demo_String.DXF")));
                 Assert.Equal(new Dictionary<string, int> { { "INSERT", 164 }, { "ATTRIB", 492 }, { "SEQEND", 164 } }, DxfEntities(Demo("204_Demo_PtsWithBlk.DXF")));
                 Assert.Equal(new Dictionary<string, int> { { "POLYLINE", 1 }, { "VERTEX", 4 }, { "SEQEND", 1 } }, DxfEntities(Demo("Demo HIP.DXF")));
+            }
+        }
+
+        [Fact]
+        public void DemoDrawingsOpenedInTheMainWindowAreReadByReadFromDrawing()
+        {
+            using (frmVdFramed xMain = TestProject.Open())
+            {
+                Assert.True(DemoLDT.xCreateAllFile(BelviLio.PathDemoData));
+                var xRows = DemoLDT.LoadPtsIni().Skip(1).Select(l => l.Split(',')).ToList();
+                var xZ = xRows.Select(a => double.Parse(a[2], CultureInfo.InvariantCulture)).ToList();
+                vdDocument xDoc = xMain.ActiveDocument;
+                Assert.True(xDoc.Open(Demo("201_Demo_Pts.DXF")));
+                PointGroups.Clear();
+                Assert.True(PointGroups.ReadZValueOfPoint(xDoc, "DEMO_PTS"));
+                Assert.Equal(xZ, PointGroups.GetList().Select(p => p.Z));
+                // The block drawing replaces the points drawing; its attributes give Z, number and code.
+                Assert.True(xDoc.Open(Demo("204_Demo_PtsWithBlk.DXF")));
+                Assert.False(PointGroups.ReadZValueOfPoint(xDoc, "DEMO_PTS"));
+                Assert.True(PointGroups.ReadDrawingBlock(xDoc, true, "DEMO_PT", "Z", "PTNO", "DESC"));
+                Assert.Equal(xZ, PointGroups.GetList().Select(p => p.Z));
+                Assert.Equal(xRows.Select((a, i) => (i + 1) + " " + a[3]), PointGroups.GetList().Select(p => p.PtNo + " " + p.Code));
+                Assert.False(xDoc.Open(Demo("none.DXF")));
             }
         }
 

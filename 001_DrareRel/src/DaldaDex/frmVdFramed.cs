@@ -14,6 +14,7 @@ namespace DaldaDex
         public frmVdFramed()
         {
             InitializeComponent();
+            AddFileCommands();
             AddPointsCommands();
             AddAlignmentCommands();
             AddStringsCommands();
@@ -25,6 +26,7 @@ namespace DaldaDex
         }
 
         // Each group of commands is built in its own part of this class, frmVdFramed.<group>.cs.
+        partial void AddFileCommands();
         partial void AddPointsCommands();
         partial void AddAlignmentCommands();
         partial void AddStringsCommands();
