@@ -134,11 +134,12 @@ namespace DrareRel.Tests
                 OneCurve();
                 Assert.True(HIPPoints.CLCalcXY(false));
                 Func<double, double, double> Plane = (x, y) => 100 + 0.1 * x + 0.05 * y;
+                PointGroups.Name = "PTS1";
                 List<gcTraingle> xTIN = gcTraingles.GetList();
                 xTIN.Clear();
                 xTIN.Add(new gcTraingle(-100, -100, Plane(-100, -100), 200, -100, Plane(200, -100), 200, 200, Plane(200, 200)));
                 xTIN.Add(new gcTraingle(-100, -100, Plane(-100, -100), 200, 200, Plane(200, 200), -100, 200, Plane(-100, 200)));
-                PointGroups.Name = "PTS1";
+                gcTraingles.xSerialize();
 
                 Assert.True(XLines.CalcPoints(new List<double> { -10, 0, 10 }, "Specified OS Distance", true));
 
@@ -151,7 +152,9 @@ namespace DrareRel.Tests
                 Assert.Equal(new[] { 30, 10, 103.5 }, new[] { xLeft30.X, xLeft30.Y, xLeft30.Z });
 
                 // Triangle edges: the cross line at CH 30 (x = 30, y from 30 to -30) meets the
-                // diagonal y = x of the TIN once, at offset -30 (its left end).
+                // diagonal y = x of the TIN once, at offset -30 (its left end). The grid group is
+                // current now, so the surveyed group (and its TIN) is selected again, as the form does.
+                PointGroups.Name = "PTS1";
                 Assert.True(XLines.CalcPoints(new List<double>(), "Triangle Intersects", true));
                 gcPoint xCross = PointGroups.GetList().Single(p => p.CH == 30);
                 Assert.Equal(new[] { -30, 30, 30, 104.5 }, new[] { xCross.OS, xCross.X, xCross.Y, xCross.Z });

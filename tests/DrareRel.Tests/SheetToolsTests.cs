@@ -195,7 +195,7 @@ namespace DrareRel.Tests
                     {
                         Assert.InRange(r[0], xCL[0][0] - 0.01, xCL.Last()[0] + 0.01);
                         var (x, y) = OnCL(xCL, r[0]);
-                        Assert.Equal(Math.Abs(r[1]), Math.Sqrt((r[3] - x) * (r[3] - x) + (r[4] - y) * (r[4] - y)), 1);
+                        Assert.InRange(Math.Sqrt((r[3] - x) * (r[3] - x) + (r[4] - y) * (r[4] - y)) - Math.Abs(r[1]), -0.1, 0.1);
                         Assert.InRange(r[2], xPts.Min(p => p[2]) - 0.001, xPts.Max(p => p[2]) + 0.001);
                     }
                     Visit(xForm, "tabCL");

@@ -242,7 +242,7 @@ namespace DaldaDex
                 LoadPoints();
                 PointGroups.RemoveDupPts();
                 LoadCL();
-                mLstCalcPoints.Clear();
+                mLstCalcPoints = new List<gcPoint>();
                 List<double> mLstOS = GetKeyValue("OS", 5);
                 // The wrapper is reset before the edge limit and triangulation calls that follow.
                 TriangulationWrapper.destroy();
