@@ -25,10 +25,43 @@ namespace DevExpress.XtraSpreadsheet
     /// <summary>The grid's context menu; items added to Items during PopupMenuShowing are shown.</summary>
     public class SpreadsheetPopupMenu : ContextMenuStrip { }
 
+    /// <summary>
+    /// The grid. Mono's grid begins editing on any key, a lone Ctrl or Shift too, and moves the
+    /// selection on any mouse button: so the sheet keys (Ctrl+C, Ctrl+V, Delete) are taken before it
+    /// and a right click inside the selection keeps the selection for the context menu.
+    /// </summary>
+    sealed class SheetGrid : DataGridView
+    {
+        internal KeyEventHandler SheetKeyDown;
+
+        bool handledKey;
+
+        protected override bool ProcessKeyEventArgs(ref Message m)
+        {
+            const int WM_KEYDOWN = 0x100, WM_CHAR = 0x102;
+            if (m.Msg == WM_CHAR && handledKey) { handledKey = false; return true; } // the character of a taken key
+            if (m.Msg == WM_KEYDOWN && !IsCurrentCellInEditMode)
+            {
+                var e = new KeyEventArgs((Keys)(m.WParam.ToInt64() & 0xFFFF) | ModifierKeys);
+                if (e.KeyCode == Keys.ControlKey || e.KeyCode == Keys.ShiftKey || e.KeyCode == Keys.Menu) return true;
+                SheetKeyDown?.Invoke(this, e);
+                if (handledKey = e.Handled) return true;
+            }
+            return base.ProcessKeyEventArgs(ref m);
+        }
+
+        protected override void OnMouseDown(MouseEventArgs e)
+        {
+            var hit = HitTest(e.X, e.Y);
+            if (e.Button == MouseButtons.Right && hit.Type == DataGridViewHitTestType.Cell && this[hit.ColumnIndex, hit.RowIndex].Selected) return;
+            base.OnMouseDown(e);
+        }
+    }
+
     public class SpreadsheetControl : Control
     {
         readonly Workbook book = new Workbook();
-        readonly DataGridView grid;
+        readonly SheetGrid grid;
         readonly ToolStrip tabs;
         readonly SpreadsheetPopupMenu menu = new SpreadsheetPopupMenu();
         readonly List<Worksheet> tabSheets = new List<Worksheet>();
@@ -39,7 +72,7 @@ namespace DevExpress.XtraSpreadsheet
 
         public SpreadsheetControl()
         {
-            grid = new DataGridView
+            grid = new SheetGrid
             {
                 Dock = DockStyle.Fill, VirtualMode = true, AllowUserToAddRows = false, AllowUserToDeleteRows = false,
                 AllowUserToResizeRows = false, AllowUserToOrderColumns = false, RowHeadersWidth = 56,
@@ -50,7 +83,7 @@ namespace DevExpress.XtraSpreadsheet
             grid.CellValuePushed += (s, e) => shown?.Rows[e.RowIndex][e.ColumnIndex].SetText(e.Value?.ToString());
             grid.CellFormatting += Grid_CellFormatting;
             grid.RowPostPaint += Grid_RowPostPaint;
-            grid.KeyDown += Grid_KeyDown;
+            grid.SheetKeyDown = Grid_KeyDown;
             grid.CellMouseDown += Grid_CellMouseDown;
             grid.MouseClick += Grid_MouseClick;
             grid.MouseDoubleClick += (s, e) => OnMouseDoubleClick(ToControl(e));
@@ -168,6 +201,7 @@ namespace DevExpress.XtraSpreadsheet
         {
             if (grid.IsCurrentCellInEditMode) return;
             if (e.Control && e.KeyCode == Keys.V) { Paste(); e.Handled = true; }
+            else if (e.Control && e.KeyCode == Keys.C) { Copy(); e.Handled = true; }
             else if (e.KeyCode == Keys.Delete) { ClearSelection(); e.Handled = true; }
         }
 
@@ -191,6 +225,12 @@ namespace DevExpress.XtraSpreadsheet
             finally { book.EndUpdate(); }
         }
 
+        void Copy()
+        {
+            var data = grid.GetClipboardContent();
+            if (data != null) Clipboard.SetDataObject(data);
+        }
+
         void ClearSelection()
         {
             if (shown == null) return;
@@ -212,7 +252,9 @@ namespace DevExpress.XtraSpreadsheet
         {
             OnMouseClick(ToControl(e)); // the app may attach an in-place editor here, so look afterwards
             var hit = grid.HitTest(e.X, e.Y);
-            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell) ShowCombo(hit.RowIndex, hit.ColumnIndex);
+            // Queued behind the refresh that attaching the editor queues, which would hide it again.
+            if (e.Button == MouseButtons.Left && hit.Type == DataGridViewHitTestType.Cell)
+                BeginInvoke(new Action(() => ShowCombo(hit.RowIndex, hit.ColumnIndex)));
         }
 
         void ShowCombo(int row, int col)
@@ -253,7 +295,7 @@ namespace DevExpress.XtraSpreadsheet
         {
             if (grid.IsCurrentCellInEditMode) grid.EndEdit();
             menu.Items.Clear();
-            menu.Items.Add("Copy", null, (s, a) => { var data = grid.GetClipboardContent(); if (data != null) Clipboard.SetDataObject(data); });
+            menu.Items.Add("Copy", null, (s, a) => Copy());
             menu.Items.Add("Paste", null, (s, a) => Paste());
             menu.Items.Add("Clear Contents", null, (s, a) => ClearSelection());
             PopupMenuShowing?.Invoke(this, new PopupMenuShowingEventArgs(menu));

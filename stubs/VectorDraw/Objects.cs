@@ -59,7 +59,10 @@ namespace VectorDraw.Professional.vdObjects
             Selections.L.Clear();
         }
 
-        /// <summary>Resets to an empty document holding only layer "0" (active) and text style Standard.</summary>
+        /// <summary>
+        /// Resets to an empty document holding only layer "0" (active), text style Standard and the
+        /// stock line types the program looks up by name (SOLID, CENTER).
+        /// </summary>
         public void New()
         {
             model.Entities.L.Clear();
@@ -68,6 +71,7 @@ namespace VectorDraw.Professional.vdObjects
             ActiveLayer = Layers.Add("0");
             Blocks.L.Clear();
             LineTypes.L.Clear();
+            foreach (string name in new[] { "SOLID", "CENTER" }) LineTypes.L.Add(new vdLineType { Name = name });
             HatchPatterns.L.Clear();
             TextStyles.Reset();
             LayOuts.L.Clear();

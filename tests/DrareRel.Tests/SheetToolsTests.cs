@@ -158,6 +158,62 @@ namespace DrareRel.Tests
             }
         }
 
+        [Fact]
+        public void LSectionSuperelevationClippedAtTheRangeEndStaysOnItsRampAndEachLabelKeepsItsPlace()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                var xForm = Open<frmKXLSec>(xMain, "L Section");
+                try
+                {
+                    Click(xForm, "mnuLoadDemoData_Click");
+                    // The ramps leaving the first SE row's CE (CH 341800, x 34180), whole in 341000-342000.
+                    List<vdLine> Ramps() => Figures(xForm).OfType<vdLine>().Where(l => l.StartPoint.x == 34180 && l.EndPoint.x > 34180 && l.EndPoint.y != l.StartPoint.y).ToList();
+                    Visit(xForm, "tabDrawing");
+                    List<vdLine> xWhole = Ramps();
+                    Visit(xForm, "tabSettings");
+                    Field<SpreadsheetControl>(xForm, "SpShSettings").Document.Worksheets["General"].Rows[2][1].Value = "341850";
+                    Visit(xForm, "tabDrawing");
+                    List<vdLine> xClipped = Ramps();
+
+                    Assert.Equal(2, xWhole.Count);
+                    Assert.Contains(xClipped, l => l.EndPoint.x == 34185);
+                    foreach (vdLine c in xClipped)
+                    {
+                        vdLine w = xWhole.Single(l => l.StartPoint.y == c.StartPoint.y);
+                        double xOnRamp = w.StartPoint.y + (w.EndPoint.y - w.StartPoint.y) * (c.EndPoint.x - 34180) / (w.EndPoint.x - 34180);
+                        Assert.Equal(xOnRamp, c.EndPoint.y, 6);
+                    }
+                    // The E label sits mid-way along its Emax line (x 34128-34180), the ramp chainages at their own places.
+                    var xTexts = Figures(xForm).OfType<vdText>().ToList();
+                    Assert.All(xTexts.Where(t => t.TextString == "LHS : 5%"), t => Assert.Equal(34154, t.InsertionPoint.x, 6));
+                    Assert.Contains(xTexts, t => t.TextString == "341175" && t.InsertionPoint.x == 34117.5);
+                }
+                finally { xForm.Close(); }
+            }
+        }
+
+        [Fact]
+        public void LSectionSaveFileOfTheVipSheetMovesTheOlderFileIntoTheProjectsBackUpFolder()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                var xForm = Open<frmKXLSec>(xMain, "L Section");
+                try
+                {
+                    Click(xForm, "mnuLoadDemoData_Click");
+                    File.WriteAllText(TestProject.PathOf("VIP.xls"), "older");
+                    xForm.SpShVIP_ClickHandler(null, EventArgs.Empty);
+
+                    Assert.Equal("older", File.ReadAllText(TestProject.PathOf("BackUp_Files", "VIP.xls")));
+                    var xBook = new Workbook();
+                    Assert.True(xBook.LoadDocument(TestProject.PathOf("VIP.xls")));
+                    Assert.True(xBook.Worksheets.Contains("VIP_MCW-L"));
+                }
+                finally { xForm.Close(); }
+            }
+        }
+
         /// <summary>CL position at chainage xCh along the CL sheet's (CH, X, Y) polyline.</summary>
         static (double X, double Y) OnCL(List<double[]> xCL, double xCh)
         {

@@ -433,7 +433,7 @@ namespace DaldaDex
 
                             if (xCh1 < mChFrom && xCh2 < mChTo)
                             {
-                                xE1 = xDefaultE + (mChFrom - xCh1) * (xE1 - xDefaultE) / (xCh2 - xCh1);
+                                xE1 = xDefaultE + (mChFrom - xCh1) * (xEmax - xDefaultE) / (xCh2 - xCh1);
                                 xCh1 = mChFrom;
                             }
 
@@ -476,14 +476,14 @@ namespace DaldaDex
                         {
                             if (mChFrom < xCh1 && mChTo < xCh2)
                             {
-                                xE2 = xDefaultE + (mChTo - xCh1) * (xE2 - xDefaultE) / (xCh2 - xCh1);
+                                xE2 = xEmax + (mChTo - xCh1) * (xE2 - xEmax) / (xCh2 - xCh1);
                                 xCh2 = mChTo;
                             }
 
                             if (xCh1 < mChFrom && xCh2 < mChTo)
                             {
 
-                                xEmax = xDefaultE + (mChFrom - xCh1) * (xE2 - xDefaultE) / (xCh2 - xCh1);                              
+                                xEmax = xEmax + (mChFrom - xCh1) * (xE2 - xEmax) / (xCh2 - xCh1);                              
                                 xCh1 = mChFrom;
                             }
 
@@ -525,14 +525,14 @@ namespace DaldaDex
                         {
                             if (mChFrom < xCh1 && mChTo < xCh2)
                             {
-                                xE2 = xDefaultE + (mChTo - xCh1) * (xE2 - xDefaultE) / (xCh2 - xCh1);
+                                xE2 = xEmax + (mChTo - xCh1) * (xE2 - xEmax) / (xCh2 - xCh1);
                                 xCh2 = mChTo;
                             }
 
                             if (xCh1 < mChFrom && xCh2 < mChTo)
                             {
 
-                                xEmax = xDefaultE + (mChFrom - xCh1) * (xE2 - xDefaultE) / (xCh2 - xCh1);
+                                xEmax = xEmax + (mChFrom - xCh1) * (xE2 - xEmax) / (xCh2 - xCh1);
                                 xCh1 = mChFrom;
                             }
 

@@ -279,7 +279,7 @@ namespace DaldaDex
             try
             {
                 vdText _Atext = new vdText(mDocument);
-                _Atext.InsertionPoint = InsPoint;
+                _Atext.InsertionPoint = new gPoint(InsPoint.x, InsPoint.y, InsPoint.z);
                 _Atext.TextString = xStr;
                 _Atext.PenColor.ColorIndex = xColorIndex;
 

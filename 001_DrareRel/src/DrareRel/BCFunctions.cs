@@ -1075,9 +1075,7 @@ namespace DrareRel
                     // already exists, skips that file.
                     List<string> ls = Directory.GetFiles(BelviLio.PathProj).ToList();
                     List<string> ls1 = ls.FindAll(p => Path.GetFileName(p).StartsWith(xPartialFileName)).ToList();
-                    // The path is concatenated with no separator, so PathProj must end with a
-                    // backslash.
-                    string TPath = BelviLio.PathProj + @"BackUp_Files";
+                    string TPath = BelviLio.PathProj + @"\BackUp_Files";
                     if (!Directory.Exists(TPath))
                     {
                         Directory.CreateDirectory(TPath);
