@@ -264,7 +264,14 @@ namespace DrareRel.Tests
                     Assert.Contains(xFigures.OfType<vdPolyline>(), p => p.VertexList.Count == xCL.Count);
                     Assert.NotEmpty(xFigures.OfType<vdLine>());
                     if (xMode == "mnuString_Click")
+                    {
                         Assert.True(xFigures.OfType<vdPolyline>().Count() > 1); // the strings
+                        // Each string's chainage is its running length, as the Data tab shows it.
+                        var xStr = (List<gStringPoint>)typeof(frmTSData).GetField("mLstStrPts", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
+                        for (int i = 1; i < xStr.Count; i++)
+                            if (xStr[i].Remark == xStr[i - 1].Remark)
+                                Assert.InRange(Math.Sqrt(Math.Pow(xStr[i].X - xStr[i - 1].X, 2) + Math.Pow(xStr[i].Y - xStr[i - 1].Y, 2)) - (xStr[i].Chainage - xStr[i - 1].Chainage), -0.002, 0.002);
+                    }
                 }
                 finally { xForm.Close(); }
             }

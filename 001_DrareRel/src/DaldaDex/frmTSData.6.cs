@@ -100,6 +100,8 @@ namespace DaldaDex
                     Strings.Name = mLstCodes[i].Trim();
                    List<gStringPoint> mLstStringPts = ProcessString1(mLstCodes[i]);
                     mLstStrPts.AddRange(mLstStringPts);
+                    Strings.Clear(false);
+                    Strings.AddRange(mLstStringPts);
                     Strings.ReCalculateCH(3, 0);
                     List<gcPoint> mLstOSPts = Strings.xCalculateOS1(mLstStringPts, mLstCodes[i],XLines.GetList());
                     mLstCalcPoints.AddRange(mLstOSPts);
