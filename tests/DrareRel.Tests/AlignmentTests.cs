@@ -64,6 +64,8 @@ namespace DrareRel.Tests
                 }
                 Assert.Equal(-1, Alignments.mErrIndex);
                 Alignments.Deserialize();
+                // The fore bearings (east, then north) come with the centre line.
+                Assert.Equal(new[] { 90.0, 0, 0 }, HIPPoints.GetList().Select(p => p.FB));
                 List<LDTCLPoint> xCL = CLPoints.GetList();
                 double xPT = 50 + 25 * Math.PI;
 

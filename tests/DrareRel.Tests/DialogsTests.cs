@@ -157,10 +157,14 @@ namespace DrareRel.Tests
                 Alignments.Deserialize();
                 var xHIPs = HIPPoints.GetList();
                 Assert.Equal(80, xHIPs[1].R);
-                Assert.Equal(new[] { 10.0, 110 }, xHIPs.Take(2).Select(p => p.X));
-                // Chainages run on from the new start: (10,0) to (110,0) is 100.
+                // One transition length for both sides, so a reversed alignment keeps it.
+                Assert.Equal(10, xHIPs[1].LS2);
+                // The whole alignment moves 10 in X: (0,0) (110,0) (100,100) become
+                // (10,0) (120,0) (110,100), and chainages run on from the new start.
+                Assert.Equal(new[] { 10.0, 120, 110 }, xHIPs.Select(p => p.X));
+                Assert.Equal(new[] { 0.0, 0, 100 }, xHIPs.Select(p => p.Y));
                 Assert.Equal(1000, xHIPs[0].CH, 6);
-                Assert.Equal(1100, xHIPs[1].CH, 6);
+                Assert.Equal(1110, xHIPs[1].CH, 6);
             }
         }
 

@@ -84,6 +84,23 @@ namespace DrareRel.Tests
         }
 
         [Fact]
+        public void BearingTablesShowEachHIPsSpiralAndBearings()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                FillProject();
+                HIPPoints.GetList()[1].LS1 = 20;
+                HIPPoints.CLCalcXY(false);
+
+                Run(xMain, "HIP Bearing Tables");
+
+                List<string> xTexts = Tagged(xMain.ActiveDocument, "BearingBlock-ALN1").OfType<vdText>().Select(t => t.TextString).ToList();
+                // Per HIP: LS, R, back bearing, fore bearing (east, 90) and chainage.
+                Assert.Equal(new[] { "Length Of Spiral (LS)", "20", "Radius (Rc)", "0", "Back Bearing", "270", "Fore Bearing", "90", "Chainage", "50" }, xTexts.Skip(10).Take(10));
+            }
+        }
+
+        [Fact]
         public void LongSectionHoldsGroundVIPGridAndBottomTable()
         {
             using (var xMain = TestProject.Open())

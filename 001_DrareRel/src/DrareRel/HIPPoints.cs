@@ -748,9 +748,10 @@ namespace DrareRel
         /// Calculates the centre line of the current alignment through its HIPs: circular curves
         /// with clothoid transitions at the HIPs with a radius, points at the alignment's
         /// increment, levels from the VIPs, and the cross lines. Saves the HIPs (with their curve
-        /// data), the centre line and the cross lines. False, with Alignments.mErrIndex on the
-        /// first HIP whose curve does not fit, when a curve does not fit (the centre line is then
-        /// left to CLPoints.Create) or there are fewer than two HIPs.
+        /// data and fore bearings, which the bearing tables show), the centre line and the cross
+        /// lines. False, with Alignments.mErrIndex on the first HIP whose curve does not fit, when
+        /// a curve does not fit (the centre line is then left to CLPoints.Create) or there are
+        /// fewer than two HIPs.
         /// </summary>
         public static bool CLCalcXY(bool xRetainOddCh)
         {
@@ -760,6 +761,7 @@ namespace DrareRel
                 if (mLst.Count < 2) return false;
                 bool xFits = xCalcCurves();
                 if (xFits) CLPoints.xCreate(xRetainOddCh);
+                CalcBearing();
                 xSerialize();
                 CalcSTR();
                 return xFits;

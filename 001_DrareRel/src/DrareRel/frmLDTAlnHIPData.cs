@@ -120,6 +120,7 @@ namespace DrareRel
         SplitContainer splitContainer9;
         SplitContainer splitContainer10;
         ToolStripMenuItem mnuHIPReadCHXYRLSE;
+        ToolStripMenuItem mnuHIPReadXYRT;
         Button btnNext;
         Button btnPre;
         TreeView TVGridAln;
@@ -1900,6 +1901,7 @@ namespace DrareRel
             this.mnuHIPReadCHXY = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHIPReadCHXYZ = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHIPReadCHXYRLSE = new System.Windows.Forms.ToolStripMenuItem();
+            this.mnuHIPReadXYRT = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
             this.mnuHIPReadFromPtCode = new System.Windows.Forms.ToolStripMenuItem();
             this.mnuHIPReadFromStrings = new System.Windows.Forms.ToolStripMenuItem();
@@ -2343,6 +2345,7 @@ namespace DrareRel
             this.mnuHIPReadCHXY,
             this.mnuHIPReadCHXYZ,
             this.mnuHIPReadCHXYRLSE,
+            this.mnuHIPReadXYRT,
             this.toolStripSeparator10,
             this.mnuHIPReadFromPtCode,
             this.mnuHIPReadFromStrings});
@@ -2377,6 +2380,13 @@ namespace DrareRel
             this.mnuHIPReadCHXYRLSE.Size = new System.Drawing.Size(180, 22);
             this.mnuHIPReadCHXYRLSE.Text = "CH, X, Y, R, LS, E";
             this.mnuHIPReadCHXYRLSE.Click += new System.EventHandler(this.mnuReadCHXYRLSE_Click);
+            // 
+            // mnuHIPReadXYRT
+            // 
+            this.mnuHIPReadXYRT.Name = "mnuHIPReadXYRT";
+            this.mnuHIPReadXYRT.Size = new System.Drawing.Size(180, 22);
+            this.mnuHIPReadXYRT.Text = "X , Y , R , T";
+            this.mnuHIPReadXYRT.Click += new System.EventHandler(this.mnuHIPReadXYR_Click);
             // 
             // toolStripSeparator10
             // 

@@ -4,9 +4,10 @@ using System.Windows.Forms;
 namespace DrareRel
 {
     /// <summary>
-    /// Moves the first HIP of the current alignment to a new X, Y and start chainage. The HIP
-    /// chainages are then recalculated from the new start and the list is saved; the HIP form
-    /// reloads it.
+    /// Moves the current alignment so that its first HIP lies at a new X, Y and start chainage:
+    /// every HIP shifts by the same amount (an alignment read from bearings starts at 0,0 and is
+    /// placed this way). The HIP chainages are then recalculated from the new start and the list
+    /// is saved; the HIP form reloads it. A single HIP is moved through the node editor.
     /// </summary>
     public partial class frmLDTAlnUpdateHIPStartPoint : Form
     {
@@ -32,9 +33,12 @@ namespace DrareRel
                 if (HIPPoints.GetList().Count == 0) return false;
 
                 LDTHIPPoint xFirst = HIPPoints.GetList()[0];
-                xFirst.X = xX;
-                xFirst.Y = xY;
-                xFirst.CH = xCH;
+                double xDX = xX - xFirst.X, xDY = xY - xFirst.Y;
+                foreach (LDTHIPPoint p in HIPPoints.GetList())
+                {
+                    p.X += xDX;
+                    p.Y += xDY;
+                }
                 // The same recalculation as the HIP form's Recalculate Chainages, from the new start.
                 HIPPoints.ReCalculateCH(4, xCH);
                 HIPPoints.xSerialize();

@@ -47,6 +47,7 @@ namespace DrareRel
                 xPt.Y = xY;
                 xPt.R = xR;
                 xPt.LS1 = xLs;
+                xPt.LS2 = xLs;
                 xPt.V = xV;
                 xPt.E = xE;
                 HIPPoints.xSerialize();

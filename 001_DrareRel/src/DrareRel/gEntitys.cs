@@ -381,6 +381,9 @@ namespace DrareRel
         {
             try
             {
+                // Unselected first: Mono selects the next node while clearing, and the forms'
+                // AfterSelect handlers would take that node's name as the current one.
+                TV.SelectedNode = null;
                 TV.Nodes.Clear();
                 List<gEntity> xLst = GetEntities(EntType);
                 for (int i = 0; i < xLst.Count; i++)

@@ -489,6 +489,7 @@ namespace DrareRel
             xStartY = xHipPoint.Y;
             //Length of spiral
             xDrawText(xVDDoc, "Length Of Spiral (LS)", new gPoint(xStartX + (2 * mTxtSZ), xStartY + (3 * mTxtSZ)), mOri, 3, "BearingBlock-" + Alignments.Name, xColor, mTxtSZ);
+            xDrawText(xVDDoc, Convert.ToString(xHipPoint.LS1), new gPoint(xStartX + (22 * mTxtSZ), xStartY + (3 * mTxtSZ)), mOri, 3, "BearingBlock-" + Alignments.Name, xColor, mTxtSZ);
 
             //Radius
             xDrawText(xVDDoc, "Radius (Rc)", new gPoint(xStartX + (2 * mTxtSZ), xStartY + (5 * mTxtSZ)), mOri, 3, "BearingBlock-" + Alignments.Name, xColor, mTxtSZ);
