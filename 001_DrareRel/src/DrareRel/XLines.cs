@@ -26,11 +26,6 @@ namespace DrareRel
             return mLst;
         }
 
-        public static int Count
-        {
-            get { return mLst.Count; }
-        }
-
         /// <summary>Empties the list in memory.</summary>
         public static void Clear()
         {
