@@ -80,13 +80,15 @@ namespace DrareRel.Tests
                 Func<string, int, string> Show = (xFormat, xRow) =>
                 {
                     PointGroups.PopDGVByFormat(xDGV, xLabel, xFormat, ref xRow);
-                    return xRow + ":" + xDGV.Rows.Count + ":" + string.Join(",", xDGV.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                    return xRow + ":" + xDGV.Rows.Count + ":" + string.Join(",", xDGV.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
                 };
 
                 Assert.Equal("0:50:PtNo,X,Y,Z,Code", Show("PXYZC", 0));
                 Assert.Contains("120", xLabel.Text);
                 Assert.Equal("100:20:X,Y,Z,Code", Show("XYZC", 100));
                 Assert.Equal(101d, xDGV.Rows[0].Cells["X"].Value);
+                // The other fields ride along hidden, for the window's Update Point and Delete Current.
+                Assert.Equal(new object[] { 1010d, -101d, "P101" }, new[] { "CH", "OS", "PtNo" }.Select(c => xDGV.Rows[0].Cells[c].Value));
                 Assert.Equal("100:20:X,Y,Z", Show("XYZ", 150));
                 Assert.Equal("0:50:CH,OS,Z", Show("CHOSRL", -50));
                 Assert.Equal("0:50:CH,OS,Z,Code", Show("CHOSRLC", 0));

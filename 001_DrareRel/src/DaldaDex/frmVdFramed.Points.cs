@@ -19,10 +19,20 @@ namespace DaldaDex
             AddCommand(xMenu, "Draw Grid", mnuPointsDrawGrid_Click);
         }
 
+        /// <summary>
+        /// The forms work on the current point group: the project's first one when none of its
+        /// groups is current (as at start), so nothing is read into or drawn from a nameless group.
+        /// </summary>
+        static void SelectCurrentPointGroup()
+        {
+            if (!gEntitys.CheckEntityExist("PTS", PointGroups.Name)) PointGroups.Name = gEntitys.GetDefaultEntity("PTS");
+        }
+
         private void mnuPointsData_Click(object sender, EventArgs e)
         {
             try
             {
+                SelectCurrentPointGroup();
                 using (frmLDTPtsData xForm = new frmLDTPtsData(ActiveDocument, "Points Data"))
                 {
                     xForm.ShowDialog(this);
@@ -45,6 +55,7 @@ namespace DaldaDex
         {
             try
             {
+                SelectCurrentPointGroup();
                 using (frmLDTPtsDrawText xForm = new frmLDTPtsDrawText())
                 {
                     xForm.ShowDialog(this);
@@ -63,6 +74,7 @@ namespace DaldaDex
         {
             try
             {
+                SelectCurrentPointGroup();
                 using (frmLDTDwgExtractPoints xForm = new frmLDTDwgExtractPoints(ActiveDocument))
                 {
                     xForm.ShowDialog(this);
@@ -78,6 +90,7 @@ namespace DaldaDex
         {
             try
             {
+                SelectCurrentPointGroup();
                 using (frmLDTDwgDrawGrid xForm = new frmLDTDwgDrawGrid(ActiveDocument))
                 {
                     xForm.ShowDialog(this);

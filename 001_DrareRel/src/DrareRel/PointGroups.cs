@@ -1,4 +1,4 @@
-using System;
+﻿using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -492,12 +492,20 @@ namespace DrareRel
         {
             try
             {
-                string[] xColumns = ColumnsOfFormat(xFormat).Split(',');
+                // The fields the format does not show follow as hidden columns, so the window's
+                // row commands (Update Point, Delete Current) find every field in any view.
+                List<string> xColumns = ColumnsOfFormat(xFormat).Split(',').ToList();
+                int xShown = xColumns.Count;
+                foreach (string xField in new[] { "X", "Y", "Z", "CH", "OS", "PtNo", "Code" })
+                {
+                    if (!xColumns.Exists(c => FieldOf(c) == xField)) xColumns.Add(xField);
+                }
                 xDGV.Rows.Clear();
                 xDGV.Columns.Clear();
-                foreach (string xCol in xColumns)
+                for (int c = 0; c < xColumns.Count; c++)
                 {
-                    xDGV.Columns.Add(FieldOf(xCol), xCol);
+                    xDGV.Columns.Add(FieldOf(xColumns[c]), xColumns[c]);
+                    xDGV.Columns[c].Visible = c < xShown;
                 }
                 int xCount = mLst.Count;
                 if (xRowNo >= xCount) xRowNo = xCount == 0 ? 0 : ((xCount - 1) / mPageSize) * mPageSize;
@@ -505,8 +513,8 @@ namespace DrareRel
                 int xEnd = Math.Min(xCount, xRowNo + mPageSize);
                 for (int i = xRowNo; i < xEnd; i++)
                 {
-                    object[] xValues = new object[xColumns.Length];
-                    for (int c = 0; c < xColumns.Length; c++) xValues[c] = ValueOf(mLst[i], FieldOf(xColumns[c]));
+                    object[] xValues = new object[xColumns.Count];
+                    for (int c = 0; c < xColumns.Count; c++) xValues[c] = ValueOf(mLst[i], FieldOf(xColumns[c]));
                     xDGV.Rows.Add(xValues);
                 }
                 xLabel.Text = "Points : " + xCount + "  Rows : " + (xCount == 0 ? 0 : xRowNo + 1) + " - " + xEnd;

@@ -516,6 +516,7 @@ namespace DrareRel
             TVBlocks.Size = new System.Drawing.Size(298, 280);
             TVBlocks.TabIndex = 142;
             TVBlocks.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(TV_DrawNode);
+            TVBlocks.AfterSelect += new System.Windows.Forms.TreeViewEventHandler(TVBlocks_AfterSelect);
             // 
             // TVTIN
             // 
@@ -526,6 +527,7 @@ namespace DrareRel
             TVTIN.Name = "TVTIN";
             TVTIN.Size = new System.Drawing.Size(298, 280);
             TVTIN.TabIndex = 145;
+            TVTIN.DrawNode += new System.Windows.Forms.DrawTreeNodeEventHandler(TV_DrawNode);
             // 
             // frmLDTDwgExtractPoints
             // 

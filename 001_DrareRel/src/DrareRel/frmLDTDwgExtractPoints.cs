@@ -183,6 +183,29 @@ namespace DrareRel
             }
         }
 
+        /// <summary>
+        /// The attribute combos offer the chosen block's attribute tags, and None.
+        /// </summary>
+        private void TVBlocks_AfterSelect(object sender, TreeViewEventArgs e)
+        {
+            try
+            {
+                VectorDraw.Professional.vdPrimaries.vdBlock xBlock = mDocument.Blocks.FindName(TVBlocks.SelectedNode.Text);
+                foreach (ComboBox xCmb in new[] { cmbZValueOfBlock, cmbPointNo, cmbDesc })
+                {
+                    xCmb.Items.Clear();
+                    xCmb.Items.Add("None");
+                    foreach (object xFigure in xBlock.Entities)
+                    {
+                        if (xFigure is VectorDraw.Professional.vdFigures.vdAttribDef xDef) xCmb.Items.Add(xDef.TagString);
+                    }
+                }
+            }
+            catch (System.Exception ex)
+            {
+            }
+        }
+
         private void btnBlkExit_Click(object sender, EventArgs e)
         {
             Close();
@@ -247,7 +270,7 @@ namespace DrareRel
         }
 
         /// <summary>
-        /// Shared owner-draw handler for the point and block layer trees.
+        /// Shared owner-draw handler for the point, block and TIN layer trees.
         /// </summary>
         private void TV_DrawNode(object sender, DrawTreeNodeEventArgs e)
         {

@@ -105,6 +105,7 @@ namespace DrareRel
             try
             {
                 InitializeComponent();
+                mainToolStripMenuItem.DropDownItems.Insert(0, new ToolStripMenuItem("Point Groups", null, mnumainSelectPtGp_Click));
                 mCaller = xCaller;
                 mDocument = xDocument;
             }
@@ -155,7 +156,9 @@ namespace DrareRel
                 frmLDTEntities xFn = new frmLDTEntities(mDocument, "PTS");
                 xFn.ShowDialog();
                 xFn.Dispose();
-               
+                // The picker may have added, renamed or deleted groups: the tree lists them anew.
+                gEntitys.PopTV(TVPts, "PTS");
+                TVPts.SelectedNode = TVPts.Nodes[PointGroups.Name];
                 PointGroups.PopDGVByFormat(DGVPointsData, SStripLabel, BelviLio.PointFormat, ref mRowNo);
                 this.Text = PointGroups.Name.Trim().ToString();
             }
@@ -927,7 +930,7 @@ namespace DrareRel
             {
                 BelviLio.PointFormat = "GRIDRL";
                
-                PopDataGrid();
+                PopDataGridOS("RL");
             }
             catch (Exception)
             {
@@ -941,6 +944,20 @@ namespace DrareRel
                 BelviLio.PointFormat = "GRIDX";
 
                 PopDataGridOS("X");
+            }
+            catch (Exception)
+            {
+
+            }
+        }
+
+        private void mnuShowFormatGridY_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                BelviLio.PointFormat = "GRIDY";
+
+                PopDataGridOS("Y");
             }
             catch (Exception)
             {
@@ -1312,6 +1329,7 @@ namespace DrareRel
             mnuShowFormatGridY.Name = "mnuShowFormatGridY";
             mnuShowFormatGridY.Size = new Size(194, 22);
             mnuShowFormatGridY.Text = "Grid - Code - Y";
+            mnuShowFormatGridY.Click += mnuShowFormatGridY_Click;
             // 
             // deletePointToolStripMenuItem
             // 
