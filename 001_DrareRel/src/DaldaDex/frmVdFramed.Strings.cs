@@ -17,6 +17,10 @@ namespace DaldaDex
 
         private void mnuStringData_Click(object sender, EventArgs e)
         {
+            // The form works on the current string: the project's first one when none is current.
+            if (!gEntitys.CheckEntityExist("STR", Strings.Name)) Strings.Name = gEntitys.GetDefaultEntity("STR");
+            // Its offsets tab cuts the strings with the cross lines of the current alignment.
+            SelectCurrentAlignment();
             using (frmLDTStringData MyFrm = new frmLDTStringData(ActiveDocument))
             {
                 MyFrm.ShowDialog(this);

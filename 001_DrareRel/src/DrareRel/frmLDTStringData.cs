@@ -580,6 +580,9 @@ namespace DrareRel
 
                 popLandXML3dStrings3(xLandXMLFileName);
 
+                // The imported strings join the list, the last one current and shown.
+                TC_SelectedIndexChanged(sender, e);
+
             }
             catch (Exception ex)
             {
@@ -773,6 +776,8 @@ namespace DrareRel
             {
                 frmLDTEntities MyFrm = new frmLDTEntities(mDocument,"STR");
                 MyFrm.ShowDialog();
+                // The list and the grid follow the string chosen, added or deleted.
+                TC_SelectedIndexChanged(sender, e);
             }
             catch (Exception ex)
             {
