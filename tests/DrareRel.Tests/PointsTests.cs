@@ -198,6 +198,40 @@ namespace DrareRel.Tests
             }
         }
 
+        [Fact]
+        public void ReadFromDrawingOffersTheBlocksAttributesAndReadsThroughThem()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                var xDoc = xMain.ActiveDocument;
+                var xBlock = xDoc.Blocks.Add("LEVEL");
+                foreach (string xTag in new[] { "RL", "NO" }) xBlock.Entities.AddItem(new vdAttribDef(xDoc) { TagString = xTag });
+                var xInsert = new vdInsert(xDoc) { Block = xBlock, InsertionPoint = new gPoint(5, 6, 0) };
+                xInsert.CreateDefaultAttributes();
+                xInsert.Attributes.FindTagName("RL").ValueString = "55.5";
+                xInsert.Attributes.FindTagName("NO").ValueString = "A1";
+                xDoc.ActiveLayOut.Entities.AddItem(xInsert);
+                NewGroup("PTS2");
+
+                const System.Reflection.BindingFlags xAny = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                using (var xForm = new frmLDTDwgExtractPoints(xDoc))
+                {
+                    T Field<T>(string xName) => (T)typeof(frmLDTDwgExtractPoints).GetField(xName, xAny).GetValue(xForm);
+                    void Call(string xName, EventArgs xArgs) => typeof(frmLDTDwgExtractPoints).GetMethod(xName, xAny).Invoke(xForm, new object[] { null, xArgs });
+                    Call("frmLDTPtsReadDWGPoints_Load", EventArgs.Empty);
+                    TreeView xBlocks = Field<TreeView>("TVBlocks");
+                    xBlocks.SelectedNode = xBlocks.Nodes[0];
+                    Call("TVBlocks_AfterSelect", new TreeViewEventArgs(xBlocks.Nodes[0]));
+                    ComboBox xZ = Field<ComboBox>("cmbZValueOfBlock"), xNo = Field<ComboBox>("cmbPointNo");
+                    Assert.Equal(new[] { "None", "RL", "NO" }, xZ.Items.Cast<string>());
+                    xZ.SelectedItem = "RL";
+                    xNo.SelectedItem = "NO";
+                    Call("btnReadDrawingBlock_Click", EventArgs.Empty);
+                }
+                Assert.Equal("A1|5,6,55.5", PointGroups.GetList().Select(p => p.PtNo + "|" + p.X + "," + p.Y + "," + p.Z).Single());
+            }
+        }
+
         static double Area(gcTraingle t)
         {
             return ((t.X2 - t.X1) * (t.Y3 - t.Y1) - (t.X3 - t.X1) * (t.Y2 - t.Y1)) / 2;
