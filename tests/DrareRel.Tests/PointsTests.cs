@@ -80,13 +80,15 @@ namespace DrareRel.Tests
                 Func<string, int, string> Show = (xFormat, xRow) =>
                 {
                     PointGroups.PopDGVByFormat(xDGV, xLabel, xFormat, ref xRow);
-                    return xRow + ":" + xDGV.Rows.Count + ":" + string.Join(",", xDGV.Columns.Cast<DataGridViewColumn>().Select(c => c.Name));
+                    return xRow + ":" + xDGV.Rows.Count + ":" + string.Join(",", xDGV.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name));
                 };
 
                 Assert.Equal("0:50:PtNo,X,Y,Z,Code", Show("PXYZC", 0));
                 Assert.Contains("120", xLabel.Text);
                 Assert.Equal("100:20:X,Y,Z,Code", Show("XYZC", 100));
                 Assert.Equal(101d, xDGV.Rows[0].Cells["X"].Value);
+                // The other fields ride along hidden, for the window's Update Point and Delete Current.
+                Assert.Equal(new object[] { 1010d, -101d, "P101" }, new[] { "CH", "OS", "PtNo" }.Select(c => xDGV.Rows[0].Cells[c].Value));
                 Assert.Equal("100:20:X,Y,Z", Show("XYZ", 150));
                 Assert.Equal("0:50:CH,OS,Z", Show("CHOSRL", -50));
                 Assert.Equal("0:50:CH,OS,Z,Code", Show("CHOSRLC", 0));
@@ -193,6 +195,40 @@ namespace DrareRel.Tests
                 PointGroups.Name = "PTS2";
                 gcTraingle t = gcTraingles.GetList().Single();
                 Assert.Equal(new[] { 0, 0, 1, 1, 0, 2, 0, 1, 3d }, new[] { t.X1, t.Y1, t.Z1, t.X2, t.Y2, t.Z2, t.X3, t.Y3, t.Z3 });
+            }
+        }
+
+        [Fact]
+        public void ReadFromDrawingOffersTheBlocksAttributesAndReadsThroughThem()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                var xDoc = xMain.ActiveDocument;
+                var xBlock = xDoc.Blocks.Add("LEVEL");
+                foreach (string xTag in new[] { "RL", "NO" }) xBlock.Entities.AddItem(new vdAttribDef(xDoc) { TagString = xTag });
+                var xInsert = new vdInsert(xDoc) { Block = xBlock, InsertionPoint = new gPoint(5, 6, 0) };
+                xInsert.CreateDefaultAttributes();
+                xInsert.Attributes.FindTagName("RL").ValueString = "55.5";
+                xInsert.Attributes.FindTagName("NO").ValueString = "A1";
+                xDoc.ActiveLayOut.Entities.AddItem(xInsert);
+                NewGroup("PTS2");
+
+                const System.Reflection.BindingFlags xAny = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                using (var xForm = new frmLDTDwgExtractPoints(xDoc))
+                {
+                    T Field<T>(string xName) => (T)typeof(frmLDTDwgExtractPoints).GetField(xName, xAny).GetValue(xForm);
+                    void Call(string xName, EventArgs xArgs) => typeof(frmLDTDwgExtractPoints).GetMethod(xName, xAny).Invoke(xForm, new object[] { null, xArgs });
+                    Call("frmLDTPtsReadDWGPoints_Load", EventArgs.Empty);
+                    TreeView xBlocks = Field<TreeView>("TVBlocks");
+                    xBlocks.SelectedNode = xBlocks.Nodes[0];
+                    Call("TVBlocks_AfterSelect", new TreeViewEventArgs(xBlocks.Nodes[0]));
+                    ComboBox xZ = Field<ComboBox>("cmbZValueOfBlock"), xNo = Field<ComboBox>("cmbPointNo");
+                    Assert.Equal(new[] { "None", "RL", "NO" }, xZ.Items.Cast<string>());
+                    xZ.SelectedItem = "RL";
+                    xNo.SelectedItem = "NO";
+                    Call("btnReadDrawingBlock_Click", EventArgs.Empty);
+                }
+                Assert.Equal("A1|5,6,55.5", PointGroups.GetList().Select(p => p.PtNo + "|" + p.X + "," + p.Y + "," + p.Z).Single());
             }
         }
 
