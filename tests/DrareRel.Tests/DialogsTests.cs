@@ -69,6 +69,7 @@ namespace DrareRel.Tests
         {
             using (TestProject.Open())
             {
+                gFonts.FontID = "121"; // the id the caller asks for, as Draw Text does
                 using (var xFrm = new frmLDTFont("Point Plan"))
                 {
                     Assert.Equal("Point Plan", xFrm.cboName.Text);
@@ -82,7 +83,7 @@ namespace DrareRel.Tests
 
                 KXSettings.xDeserialize();
                 gFont xFont = gFonts.GetByName("Point Plan");
-                Assert.Equal(gFonts.FontID, xFont.xNo);
+                Assert.Equal("121", xFont.xNo);
                 Assert.Equal(2.5, xFont.Size);
                 Assert.Equal("Left", xFont.HorAln);
                 Assert.Equal("RL ", xFont.Prefix);

@@ -89,7 +89,10 @@ namespace DrareRel
                     }
                     xFont = new gFont();
                     xFont.xName = xName;
-                    xFont.xNo = Convert.ToString(xMaxNo + 1);
+                    // A new style takes the id its caller asked for (Draw Text asks for 121), else
+                    // the next free one.
+                    bool xIdFree = gFonts.FontID != "" && !xFonts.Exists(p => p.xNo == gFonts.FontID);
+                    xFont.xNo = xIdFree ? gFonts.FontID : Convert.ToString(xMaxNo + 1);
                     xFonts.Add(xFont);
                 }
                 xFont.Size = xSize;
