@@ -1078,9 +1078,10 @@ namespace DrareRel
         }
 
         /// <summary>
-        /// Triangles binned into square cells by their extent, for the level at a point.
+        /// Triangles binned into square cells by their extent, for the level at a point (also used
+        /// by XLines.CalcPoints).
         /// </summary>
-        private class xTinIndex
+        internal class xTinIndex
         {
             readonly List<gcTraingle> mTris;
             readonly double mCell;
@@ -1127,7 +1128,7 @@ namespace DrareRel
             internal bool GetZ(double x, double y, out double z)
             {
                 z = 0;
-                if (x < MinX || x > MaxX || y < MinY || y > MaxY) return false;
+                if (x < MinX - 1e-9 || x > MaxX + 1e-9 || y < MinY - 1e-9 || y > MaxY + 1e-9) return false;
                 List<int> xCell = mCells[CellX(x) * mNy + CellY(y)];
                 if (xCell == null) return false;
                 foreach (int k in xCell)

@@ -134,26 +134,6 @@ namespace DrareRel
             }
         }
 
-        /// <summary>Level of the current TIN at a point; false outside every triangle.</summary>
-        static bool xTinLevel(List<gcTraingle> xTris, double x, double y, out double z)
-        {
-            z = 0;
-            foreach (gcTraingle t in xTris)
-            {
-                if (x < Math.Min(t.X1, Math.Min(t.X2, t.X3)) - 1e-9 || x > Math.Max(t.X1, Math.Max(t.X2, t.X3)) + 1e-9) continue;
-                if (y < Math.Min(t.Y1, Math.Min(t.Y2, t.Y3)) - 1e-9 || y > Math.Max(t.Y1, Math.Max(t.Y2, t.Y3)) + 1e-9) continue;
-                double d = (t.Y2 - t.Y3) * (t.X1 - t.X3) + (t.X3 - t.X2) * (t.Y1 - t.Y3);
-                if (d == 0) continue;
-                double a = ((t.Y2 - t.Y3) * (x - t.X3) + (t.X3 - t.X2) * (y - t.Y3)) / d;
-                double b = ((t.Y3 - t.Y1) * (x - t.X3) + (t.X1 - t.X3) * (y - t.Y3)) / d;
-                double c = 1 - a - b;
-                if (a < -1e-9 || b < -1e-9 || c < -1e-9) continue;
-                z = a * t.Z1 + b * t.Z2 + c * t.Z3;
-                return true;
-            }
-            return false;
-        }
-
         /// <summary>
         /// Where a cross line crosses the triangle edges: offset, X, Y and the level on the edge.
         /// </summary>
@@ -216,6 +196,7 @@ namespace DrareRel
                     xOS = xOffsets.Distinct().ToList();
                 }
 
+                PointGroups.xTinIndex xTin = new PointGroups.xTinIndex(xTris);
                 List<gcPoint> xPoints = new List<gcPoint>();
                 int xNo = 1;
                 foreach (gXLine l in mLst)
@@ -227,7 +208,7 @@ namespace DrareRel
                         if (xLinePts.Exists(r => Math.Abs(r[0] - os) < 1e-4)) continue;
                         double x, y, z;
                         xPointAt(l, os, out x, out y);
-                        if (xTinLevel(xTris, x, y, out z)) xLinePts.Add(new[] { os, x, y, z });
+                        if (xTin.GetZ(x, y, out z)) xLinePts.Add(new[] { os, x, y, z });
                     }
                     foreach (double[] r in xLinePts.OrderBy(q => q[0]))
                     {
