@@ -62,7 +62,8 @@ namespace DaldaDex
         }
 
         /// <summary>
-        /// Makes the project current, builds its folder tree and loads the stores that no form loads.
+        /// Makes the project current, builds its folder tree, loads the stores that no form loads and
+        /// makes the project's point group and alignment current, as the Points and Alignment menus do.
         /// </summary>
         public bool OpenProject(string xProject)
         {
@@ -74,6 +75,8 @@ namespace DaldaDex
             gPrisms.xDeserialize();
             KXParamRangeValues.xDeserialize();
             KXSettings.xDeserialize();
+            SelectCurrentPointGroup();
+            SelectCurrentAlignment();
             Text = "DrareRel - " + BelviLio.PathProj;
             return true;
         }
