@@ -129,6 +129,27 @@ namespace DrareRel.Tests
         }
 
         [Fact]
+        public void VIPDeleteAllRemovesTheVIPsAndKeepsTheCentreLine()
+        {
+            using (var xMain = Open())
+            {
+                OneCurve();
+                Assert.True(HIPPoints.CLCalcXY(false));
+                Assert.True(VIPPoints.Read(Csv("vip.csv", "0,100", "150,103")));
+                int xCount = CLPoints.GetList().Count;
+                using (var xForm = new frmLDTAlnVIPData(xMain.ActiveDocument))
+                {
+                    typeof(frmLDTAlnVIPData).GetMethod("btnDeleteAll_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(xForm, new object[] { null, EventArgs.Empty });
+                }
+                Alignments.Deserialize();
+                Assert.Empty(VIPPoints.GetList());
+                Assert.Equal(xCount, CLPoints.GetList().Count);
+                Assert.All(CLPoints.GetList(), p => Assert.Equal(-99999, p.Z));
+            }
+        }
+
+        [Fact]
         public void GridCalculateWithAPlaneTINGivesAGroupOfCHOSRLPoints()
         {
             using (Open())

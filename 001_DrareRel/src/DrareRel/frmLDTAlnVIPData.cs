@@ -344,7 +344,8 @@ namespace DrareRel
         {
             try
             {
-                Alignments.Clear();
+                VIPPoints.Clear();
+                VIPPoints.xSerialize();
                 CLPoints.SetZ1();
                 // Clearing the columns also removes all rows from view.
                 DGVVIP.Columns.Clear();
