@@ -226,6 +226,47 @@ namespace DrareRel.Tests
             Rows(xSheet, xCols).Where(r => r.Take(3).All(v => double.TryParse(v, out _)))
                 .Select(r => r.Select(v => double.TryParse(v, out double d) ? d : double.NaN).ToArray()).ToList();
 
+        [Fact]
+        public void CuttingRecalculatesFromTheSheetsAloneAndLeavesTheProjectsGroupAndAlignmentAsTheyWere()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                PointGroups.Name = "PTS1"; // the project's group and alignment current, as at start
+                Alignments.Name = "ALN1";
+                string[] xFiles = { "PTS-PTS1.XML", "TIN-PTS1.XML", "HIP_ALN1.XML", "CL_ALN1.XML", "XL_ALN1.XML" };
+                string Files() => string.Join("|", xFiles.Select(f => TestProject.PathOf("LDT", f)).Select(f => File.Exists(f) ? File.ReadAllText(f) : "-"));
+                string xBefore = Files(), xGroups = string.Join(",", gEntitys.GetEntities("PTS").Select(g => g.gEntityName));
+
+                var xForm = Open<frmTSData>(xMain, "String / TIN Cutting");
+                try
+                {
+                    Click(xForm, "mnuTIN_Click");
+                    Worksheet xPts = Sheet(xForm, "SpShPoints"), xCL = Sheet(xForm, "SpShCL");
+                    Field<SpreadsheetControl>(xForm, "SpShSettings").Document.Worksheets["Sheet1"].Rows[3][1].Value = "-10";
+                    for (int i = 0; i < 9; i++)
+                        (xCL.Rows[i][0].Value, xCL.Rows[i][1].Value, xCL.Rows[i][2].Value) = (10 * i, 1003 + 10 * i, 2020);
+                    // 30 points on Z = 100 + 0.02(X-1000) + 0.01(Y-2000), then the same raised by 100 m.
+                    string Calc(double xRaise)
+                    {
+                        for (int i = 0; i < 30; i++)
+                        {
+                            double x = 1000 + 20 * (i % 6), y = 2000 + 10 * (i / 6);
+                            (xPts.Rows[i][0].Value, xPts.Rows[i][1].Value, xPts.Rows[i][2].Value) = (x, y, 100 + xRaise + 0.02 * (x - 1000) + 0.01 * (y - 2000));
+                        }
+                        Visit(xForm, "tabChOsRl");
+                        Visit(xForm, "tabCL");
+                        return Rows(Sheet(xForm, "SpShChOsRl"), 3).Single(r => r[0] == "0" && r[1] == "-10")[2];
+                    }
+                    Assert.Equal("100.36", Calc(0));
+                    Assert.Equal("200.36", Calc(100));
+                    Assert.Equal(40, ((List<gcTraingle>)typeof(frmTSData).GetField("mLstTriangles", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null)).Count);
+                }
+                finally { xForm.Close(); }
+                Assert.Equal(("PTS1", "ALN1", xBefore), (PointGroups.Name, Alignments.Name, Files()));
+                Assert.Equal(xGroups, string.Join(",", gEntitys.GetEntities("PTS").Select(g => g.gEntityName)));
+            }
+        }
+
         [Theory]
         [InlineData("mnuTIN_Click")]
         [InlineData("mnuString_Click")]

@@ -279,8 +279,10 @@ namespace DaldaDex
                     // were skipped.
                     mLstPoints.Add(new DrareRel.gcPoint(xVal, yVal, zVal, xVal, yVal, i.ToString(), xRemark));
                 }
-                // The collected points are handed to PointGroups, with true passed as the second
-                // argument.
+                // The collected points alone become the tool's own point group, saved, so no
+                // project group and no earlier results are mixed in.
+                DrareRel.PointGroups.Name = "TSData";
+                DrareRel.PointGroups.GetList().Clear();
                 DrareRel.PointGroups.AddPoints(mLstPoints, true);
             }
             catch
@@ -307,9 +309,11 @@ namespace DaldaDex
                     // remaining four arguments set to zero.
                     mLstCL.Add(new DrareRel.LDTHIPPoint(xVal, yVal, zVal, 0, 0, 0, 0));
                 }
+                // The centre line goes into the tool's own alignment, not the project's.
                 // The order matters here. Points are added, the increment is reset, and the
                 // settings are read before CLCalcXY and XLines.Calc run, so the offsets and scan
                 // radius are in place for those calculations.
+                DrareRel.Alignments.Name = "TSData";
                 DrareRel.HIPPoints.AddRange(mLstCL, true);
                 DrareRel.Alignments.mAlnInc = 0;
                 LoadSettings();

@@ -261,6 +261,8 @@ namespace DaldaDex
                 if (XLines.CalcPoints(mLstOS, "", true))
                 {
                     mLstCalcPoints = PointGroups.GetList();
+                    // The results' group stays out of the project's list of groups.
+                    gEntitys.DeleteEntity("PTS", PointGroups.Name);
 
                 }
                 return true;

@@ -19,9 +19,14 @@ namespace DaldaDex
             new frmKXLSec().Show();
         }
 
+        // The cutting tool calculates in a point group and alignment of its own; the project's
+        // current ones are made current again when it closes.
         private void mnuTSData_Click(object sender, EventArgs e)
         {
-            new frmTSData().Show();
+            string xGroup = DrareRel.PointGroups.Name, xAln = DrareRel.Alignments.Name;
+            frmTSData xForm = new frmTSData();
+            xForm.FormClosed += (s, a) => { DrareRel.PointGroups.Name = xGroup; DrareRel.Alignments.Name = xAln; };
+            xForm.Show();
         }
     }
 }
