@@ -233,6 +233,10 @@ namespace DrareRel.Tests
             {
                 PointGroups.Name = "PTS1"; // the project's group and alignment current, as at start
                 Alignments.Name = "ALN1";
+                PointGroups.Add(new gcPoint(0, 0, 0, 0, 0, "P1", ""));
+                PointGroups.xSerialize();
+                HIPPoints.Add(new LDTHIPPoint(0, 0, 0));
+                HIPPoints.xSerialize();
                 string[] xFiles = { "PTS-PTS1.XML", "TIN-PTS1.XML", "HIP_ALN1.XML", "CL_ALN1.XML", "XL_ALN1.XML" };
                 string Files() => string.Join("|", xFiles.Select(f => TestProject.PathOf("LDT", f)).Select(f => File.Exists(f) ? File.ReadAllText(f) : "-"));
                 string xBefore = Files(), xGroups = string.Join(",", gEntitys.GetEntities("PTS").Select(g => g.gEntityName));
