@@ -1,6 +1,8 @@
+using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Windows.Forms;
 using System.Xml.Serialization;
 using VectorDraw.Professional.vdFigures;
 using Xunit;
@@ -54,6 +56,43 @@ namespace DrareRel.Tests
                 Assert.Equal(7, KXCS.CS.mPoints.Count);
                 KXRepArea xArea = BCFunctions.xXMLDeSerialize<KXRepArea>("MPLineAreas.XML").Single();
                 Assert.Equal((100.0, Formation.ToString(), 1.0), (xArea.mCH, xArea.mName, xArea.mArea));
+            }
+        }
+
+        /// <summary>Writes the README's Settings\KXSettings.XML (and loads it) and CS\CS-100.XML into the project.</summary>
+        static void ReadmeSetUp()
+        {
+            string xDir = AppContext.BaseDirectory;
+            while (!File.Exists(Path.Combine(xDir, "README.md"))) xDir = Path.GetDirectoryName(xDir.TrimEnd(Path.DirectorySeparatorChar));
+            string xReadme = File.ReadAllText(Path.Combine(xDir, "README.md"));
+            foreach (string xFile in new[] { "Settings\\KXSettings.XML", "CS\\CS-100.XML" })
+            {
+                int i = xReadme.IndexOf('\n', xReadme.IndexOf("```xml", xReadme.IndexOf("`" + xFile + "`"))) + 1;
+                File.WriteAllText(TestProject.PathOf(xFile.Split('\\')), xReadme.Substring(i, xReadme.IndexOf("```", i) - i));
+            }
+            KXSettings.xDeserialize();
+        }
+
+        [Fact]
+        public void PointPlanReadsAnXmlSectionNotYetConverted()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                ReadmeSetUp();
+                Alignments.Name = "ALN1";
+                CLPoints.Clear();
+                CLPoints.Add(new LDTCLPoint(0, 1000, 2000, 100, "") { Theta = Math.PI / 2 });
+                CLPoints.Add(new LDTCLPoint(200, 1200, 2000, 100, "") { Theta = Math.PI / 2 });
+                CLPoints.xSerialize();
+                KXSettings.Current.mLDTPointsPlan.Add(new gPointsPlan { PlanName = "P1", PointNo = "CL" });
+                TreeView xTV = new TreeView();
+                xTV.SelectedNode = xTV.Nodes.Add("P1");
+
+                // The README's section, never drawn: Point Plan finds CL on it, and the file is now the program's own.
+                List<KXPoint> xPoints = new List<KXPoint>();
+                gPointsPlans.CalcPointData(xTV, ref xPoints);
+                Assert.Equal((100.0, 98.0, 1100.0), (xPoints.Single().CH, xPoints.Single().Z, xPoints.Single().X));
+                Assert.NotEqual('<', File.ReadAllText(TestProject.PathOf("CS", "CS-100.XML"))[0]);
             }
         }
 

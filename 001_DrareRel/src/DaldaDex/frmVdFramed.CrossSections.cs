@@ -27,18 +27,12 @@ namespace DaldaDex
 
         /// <summary>
         /// Draws the section at chainage xCh (CS\CS-&lt;ch&gt;.XML) into the active document and saves it
-        /// as DWG_CS\CS-&lt;ch&gt;.DXF. A section written as XML (by hand or by an older edition) is read
-        /// as such and rewritten in the format KXCS.Deserialise reads, as KXCS.UpDateOldEd does.
+        /// as DWG_CS\CS-&lt;ch&gt;.DXF (KXCS.Deserialise converts a section written as XML).
         /// </summary>
         internal bool DrawCrossSection(double xCh)
         {
             KXCS.Deserialise(xCh);
-            if (KXCS.CS.mPoints.Count == 0)
-            {
-                KXCS.DeserialiseXML(xCh);
-                if (KXCS.CS.mPoints.Count == 0) return false;
-                KXCS.Searilize();
-            }
+            if (KXCS.CS.mPoints.Count == 0) return false;
             ActiveDocument.New();
             KXDwg.mVDDocument = ActiveDocument;
             KXDwg.mCh = xCh;

@@ -80,6 +80,7 @@ namespace DrareRel
                 if (!File.Exists(name))
                     return;
                 FileStream fs = new FileStream(name, FileMode.Open, FileAccess.ReadWrite);
+                bool xOldEd = false;
                 try
                 {
                     System.Runtime.Serialization.IFormatter br = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
@@ -87,12 +88,17 @@ namespace DrareRel
                 }
                 catch (Exception ex)
                 {
+                    xOldEd = true;
                 }
                 finally
                 {
                     fs.Flush();
                     fs.Dispose();
                 }
+                // A section not yet converted (written as XML) is read as such and rewritten in
+                // this format.
+                if (xOldEd)
+                    UpDateOldEd(xCh);
             }
             catch
             {
