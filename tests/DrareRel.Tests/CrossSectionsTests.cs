@@ -5,6 +5,8 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Xml.Serialization;
 using VectorDraw.Professional.vdFigures;
+using VectorDraw.Professional.vdObjects;
+using VectorDraw.Professional.vdPrimaries;
 using Xunit;
 
 namespace DrareRel.Tests
@@ -71,6 +73,42 @@ namespace DrareRel.Tests
                 File.WriteAllText(TestProject.PathOf(xFile.Split('\\')), xReadme.Substring(i, xReadme.IndexOf("```", i) - i));
             }
             KXSettings.xDeserialize();
+        }
+
+        /// <summary>The texts of the bottom row titled xTitle, left to right.</summary>
+        static string[] Row(List<vdText> xTexts, string xTitle)
+        {
+            vdText xT = xTexts.Single(t => t.TextString == xTitle);
+            return xTexts.Where(t => t != xT && Math.Abs(t.InsertionPoint.y - xT.InsertionPoint.y) < 0.5).OrderBy(t => t.InsertionPoint.x).Select(t => t.TextString).ToArray();
+        }
+
+        [Fact]
+        public void DrawCrossSectionOfTheReadmeSetUpDrawsBorderGraphRowsAndCutAndFill()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                ReadmeSetUp();
+                Assert.True(xMain.DrawCrossSection(100));
+
+                vdDocument xDxf = new vdDocument();
+                Assert.True(xDxf.Open(TestProject.PathOf("DWG_CS", "CS-100.DXF")));
+                List<vdFigure> xFigs = xDxf.ActiveLayOut.Entities.Cast<vdFigure>().ToList();
+                Assert.Equal(new[] { 2, 3 }, xFigs.OfType<vdPolyline>().Select(p => p.VertexList.Count).OrderBy(n => n));
+                // Levels -10..10 by 97..100 widened by 1 and snapped to the 5 m offset and 1 m level
+                // steps: the border runs -15..15 by 97..101, with a level line every metre.
+                var xLines = xFigs.OfType<vdLine>().Select(l => (l.StartPoint.x, l.StartPoint.y, l.EndPoint.x, l.EndPoint.y)).ToList();
+                Assert.Contains((-15.0, 97.0, -15.0, 101.0), xLines);
+                Assert.Contains((15.0, 101.0, 15.0, 97.0), xLines);
+                Assert.Contains((-15.0, 99.0, 15.0, 99.0), xLines);
+                List<vdText> xTexts = xFigs.OfType<vdText>().ToList();
+                Assert.Contains(xTexts, t => t.TextString == "Datum : 97");
+                Assert.Equal(new[] { "-10.00", "-6.00", "0.00", "6.00", "10.00" }, Row(xTexts, "Offset"));
+                Assert.Equal(new[] { "100.00", "100.00" }, Row(xTexts, "Ground RL"));
+                Assert.Equal(new[] { "100.00", "98.00", "100.00" }, Row(xTexts, "Formation RL"));
+                // The formation's triangle 12 wide and 2 deep under the ground: 12 of cut, no fill.
+                vdText xTotal = xTexts.Single(t => t.TextString.Trim() == "Total");
+                Assert.Equal(new[] { "12.00", "0.00" }, Row(xTexts, xTotal.TextString));
+            }
         }
 
         [Fact]

@@ -39,7 +39,7 @@ namespace DaldaDex
             KXDwg.mDwgDetails = KXDwg.mTypeDwgDetails = KXSettings.Current.mDwgDetails;
             KXDwg.mDwgDetails1 = KXDwg.mTypeDwgDetails1 = KXSettings.Current.mDwgDetails1s;
             KXDwg.ResetDwgVariables();
-            if (!KXDwg.DrawCSDummy(xCh) || !KXDwg.DrawCS(xCh)) return false;
+            if (!KXDwg.DrawCSDwg(xCh)) return false;
             return KXDwg.SaveDwgForSingleDwgMultiLayer(BelviLio.PathProj + "\\DWG_CS\\CS-" + xCh + ".DXF");
         }
     }

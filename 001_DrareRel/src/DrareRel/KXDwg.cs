@@ -72,7 +72,43 @@ namespace DrareRel
 
         }
 
-        internal static bool DrawCS(double xCH)
+        /// <summary>
+        /// Draws the whole section at xCH: the bounds pass, the border and graph (which turn the
+        /// bounds into drawing units), the levels, the annotation the drawing details ask for, the
+        /// bottom rows (each lowering mMinY) and then the tables and blocks set against the border.
+        /// </summary>
+        internal static bool DrawCSDwg(double xCH)
+        {
+            try
+            {
+                if (!DrawCSDummy(xCH))
+                    return false;
+                xSetParamBTRBox();
+                AddBorderAndGraph();
+                if (!DrawCS(xCH))
+                    return false;
+                xDrawPoint(xCH, mVS, mHS);
+                TrimLevels();
+                HatchLevels();
+                AddLinear();
+                AddVerticals();
+                AddHorDistances();
+                AddTTR();
+                AddPercentSlope();
+                AddSlope();
+                AddBottomTextRows();
+                AddASDBlock();
+                AddASDLoopBlock();
+                AddDwgDetailsDwgBlock();
+                return true;
+            }
+            catch (Exception ex)
+            {
+                return false;
+            }
+        }
+
+        private static bool DrawCS(double xCH)
         {
             try
             {
@@ -4997,7 +5033,7 @@ namespace DrareRel
                 do
                 {
                     xRetValue = xRetValue + RoundFactor;
-                } while (xRetValue < xToBeRounded);
+                } while (xRetValue <= xToBeRounded);
 
                 return xRetValue - RoundFactor;
             }
