@@ -94,14 +94,14 @@ namespace DrareRel.Tests
                 Assert.True(xDxf.Open(TestProject.PathOf("DWG_CS", "CS-100.DXF")));
                 List<vdFigure> xFigs = xDxf.ActiveLayOut.Entities.Cast<vdFigure>().ToList();
                 Assert.Equal(new[] { 2, 3 }, xFigs.OfType<vdPolyline>().Select(p => p.VertexList.Count).OrderBy(n => n));
-                // Levels -10..10 by 97..100 widened by 1 and snapped to the 5 m offset and 1 m level
-                // steps: the border runs -15..15 by 97..101, with a level line every metre.
+                // Levels -10..10 by 98..100 widened by 1 and stepped out to the 5 m offset and 1 m level
+                // steps: the border runs -15..15 by 96..101, with a level line every metre.
                 var xLines = xFigs.OfType<vdLine>().Select(l => (l.StartPoint.x, l.StartPoint.y, l.EndPoint.x, l.EndPoint.y)).ToList();
-                Assert.Contains((-15.0, 97.0, -15.0, 101.0), xLines);
-                Assert.Contains((15.0, 101.0, 15.0, 97.0), xLines);
+                Assert.Contains((-15.0, 96.0, -15.0, 101.0), xLines);
+                Assert.Contains((15.0, 101.0, 15.0, 96.0), xLines);
                 Assert.Contains((-15.0, 99.0, 15.0, 99.0), xLines);
                 List<vdText> xTexts = xFigs.OfType<vdText>().ToList();
-                Assert.Contains(xTexts, t => t.TextString == "Datum : 97");
+                Assert.Contains(xTexts, t => t.TextString == "Datum : 96");
                 Assert.Equal(new[] { "-10.00", "-6.00", "0.00", "6.00", "10.00" }, Row(xTexts, "Offset"));
                 Assert.Equal(new[] { "100.00", "100.00" }, Row(xTexts, "Ground RL"));
                 Assert.Equal(new[] { "100.00", "98.00", "100.00" }, Row(xTexts, "Formation RL"));

@@ -5033,7 +5033,7 @@ namespace DrareRel
                 do
                 {
                     xRetValue = xRetValue + RoundFactor;
-                } while (xRetValue <= xToBeRounded);
+                } while (xRetValue < xToBeRounded);
 
                 return xRetValue - RoundFactor;
             }
