@@ -150,6 +150,30 @@ namespace DrareRel.Tests
         }
 
         [Fact]
+        public void VIPsAddedInChainageOrderKeepTheCurveLengthTyped()
+        {
+            using (var xMain = Open())
+            {
+                OneCurve();
+                Assert.True(HIPPoints.CLCalcXY(false));
+                using (var xForm = new frmLDTAlnVIPData(xMain.ActiveDocument))
+                {
+                    Func<string, Control> Box = n => (Control)typeof(frmLDTAlnVIPData).GetField(n, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(xForm);
+                    Box("cmbStyle").Text = "Ch-R";
+                    foreach (string[] xVIP in new[] { new[] { "0", "101", "" }, new[] { "120", "103", "40" }, new[] { "260", "102", "" } })
+                    {
+                        Box("txt1").Text = xVIP[0]; Box("txt2").Text = xVIP[1]; Box("txt4").Text = xVIP[2];
+                        typeof(frmLDTAlnVIPData).GetMethod("btnVIPAddPoint_Click", BindingFlags.NonPublic | BindingFlags.Instance)
+                            .Invoke(xForm, new object[] { null, EventArgs.Empty });
+                    }
+                }
+                Alignments.Deserialize();
+                Assert.Equal(40, VIPPoints.GetList()[1].CLen);
+                Assert.Equal(102.881, CLPoints.GetList().Single(p => p.CH == 120).Z, 3);
+            }
+        }
+
+        [Fact]
         public void GridCalculateWithAPlaneTINGivesAGroupOfCHOSRLPoints()
         {
             using (Open())

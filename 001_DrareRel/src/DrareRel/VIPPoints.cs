@@ -101,7 +101,7 @@ namespace DrareRel
 
         /// <summary>
         /// Sorts the VIPs by chainage and works out each one's vertical curve (the end VIPs get
-        /// none), saves them, and sets the centre line's levels from them (CLPoints.SetZ1).
+        /// none, though the CLen typed on them is kept), saves them, and sets the centre line's levels from them (CLPoints.SetZ1).
         /// </summary>
         public static void Recalculatez()
         {
@@ -113,11 +113,10 @@ namespace DrareRel
                 {
                     LDTVIPPoint v = mLst[i];
                     bool xInterior = i > 0 && i < n - 1;
-                    if (!xInterior) v.CLen = 0;
                     double g1 = i > 0 ? xGrade(mLst[i - 1], v) : 0;
                     double g2 = i < n - 1 ? xGrade(v, mLst[i + 1]) : 0;
                     double A = xInterior ? g2 - g1 : 0;
-                    double L = v.CLen;
+                    double L = xInterior ? v.CLen : 0;
                     v.AD = Math.Round(A * 100, 4);
                     v.ChSC = v.CH - L / 2; v.ChEC = v.CH + L / 2;
                     v.ZSC = Math.Round(v.Z - g1 * L / 2, 4); v.ZEC = Math.Round(v.Z + g2 * L / 2, 4);
