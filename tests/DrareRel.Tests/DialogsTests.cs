@@ -76,6 +76,7 @@ namespace DrareRel.Tests
                     xFrm.txtSize.Text = "2.5";
                     xFrm.cboHorAln.SelectedItem = "Left";
                     xFrm.txtPrefix.Text = "RL ";
+                    xFrm.txtSeprator.Text = " / ";
                     Assert.NotNull(xFrm.xSave());
                 }
                 Assert.True(gFonts.FontUpdateStatus);
@@ -87,6 +88,7 @@ namespace DrareRel.Tests
                 Assert.Equal(2.5, xFont.Size);
                 Assert.Equal("Left", xFont.HorAln);
                 Assert.Equal("RL ", xFont.Prefix);
+                Assert.Equal(" / ", xFont.Seprator);
 
                 // Found again by its id; a size that does not parse saves nothing.
                 using (var xFrm = new frmLDTFont(xFont.xNo))

@@ -35,6 +35,8 @@ namespace DrareRel
         internal TextBox txtPrefix;
         private Label lblSuffix;
         internal TextBox txtSuffix;
+        private Label lblSeprator;
+        internal TextBox txtSeprator;
         private Button btnOK;
         private Button btnCancel;
 
@@ -84,6 +86,8 @@ namespace DrareRel
             this.txtPrefix = new TextBox();
             this.lblSuffix = new Label();
             this.txtSuffix = new TextBox();
+            this.lblSeprator = new Label();
+            this.txtSeprator = new TextBox();
             this.btnOK = new Button();
             this.btnCancel = new Button();
             this.SuspendLayout();
@@ -314,13 +318,31 @@ namespace DrareRel
             this.txtSuffix.Size = new System.Drawing.Size(150, 20);
             this.txtSuffix.TabIndex = 23;
             //
+            // lblSeprator
+            //
+            this.lblSeprator.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.80F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            this.lblSeprator.Location = new System.Drawing.Point(12, 324);
+            this.lblSeprator.Name = "lblSeprator";
+            this.lblSeprator.Size = new System.Drawing.Size(100, 20);
+            this.lblSeprator.TabIndex = 24;
+            this.lblSeprator.Text = "Separator";
+            this.lblSeprator.TextAlign = System.Drawing.ContentAlignment.MiddleLeft;
+            //
+            // txtSeprator
+            //
+            this.txtSeprator.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.80F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
+            this.txtSeprator.Location = new System.Drawing.Point(116, 324);
+            this.txtSeprator.Name = "txtSeprator";
+            this.txtSeprator.Size = new System.Drawing.Size(150, 20);
+            this.txtSeprator.TabIndex = 25;
+            //
             // btnOK
             //
             this.btnOK.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.80F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
-            this.btnOK.Location = new System.Drawing.Point(90, 328);
+            this.btnOK.Location = new System.Drawing.Point(90, 354);
             this.btnOK.Name = "btnOK";
             this.btnOK.Size = new System.Drawing.Size(85, 28);
-            this.btnOK.TabIndex = 24;
+            this.btnOK.TabIndex = 26;
             this.btnOK.Text = "Save";
             this.btnOK.UseVisualStyleBackColor = true;
             this.btnOK.Click += new EventHandler(this.btnOK_Click);
@@ -329,10 +351,10 @@ namespace DrareRel
             //
             this.btnCancel.DialogResult = DialogResult.Cancel;
             this.btnCancel.Font = new System.Drawing.Font("Microsoft Sans Serif", 7.80F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, (byte)(0));
-            this.btnCancel.Location = new System.Drawing.Point(181, 328);
+            this.btnCancel.Location = new System.Drawing.Point(181, 354);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(85, 28);
-            this.btnCancel.TabIndex = 25;
+            this.btnCancel.TabIndex = 27;
             this.btnCancel.Text = "Cancel";
             this.btnCancel.UseVisualStyleBackColor = true;
             this.btnCancel.Click += new EventHandler(this.btnCancel_Click);
@@ -344,7 +366,7 @@ namespace DrareRel
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.BackColor = System.Drawing.Color.White;
-            this.ClientSize = new System.Drawing.Size(278, 368);
+            this.ClientSize = new System.Drawing.Size(278, 394);
             this.Controls.Add(this.lblNameCaption);
             this.Controls.Add(this.cboName);
             this.Controls.Add(this.lblSize);
@@ -369,6 +391,8 @@ namespace DrareRel
             this.Controls.Add(this.txtPrefix);
             this.Controls.Add(this.lblSuffix);
             this.Controls.Add(this.txtSuffix);
+            this.Controls.Add(this.lblSeprator);
+            this.Controls.Add(this.txtSeprator);
             this.Controls.Add(this.btnOK);
             this.Controls.Add(this.btnCancel);
             this.FormBorderStyle = FormBorderStyle.FixedDialog;

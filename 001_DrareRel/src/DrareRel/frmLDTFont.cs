@@ -46,6 +46,7 @@ namespace DrareRel
             txtLayer.Text = xFont.Layer;
             txtPrefix.Text = xFont.Prefix;
             txtSuffix.Text = xFont.Suffix;
+            txtSeprator.Text = xFont.Seprator;
         }
 
         private void cboName_SelectedIndexChanged(object sender, EventArgs e)
@@ -106,6 +107,7 @@ namespace DrareRel
                 xFont.Layer = txtLayer.Text.Trim();
                 xFont.Prefix = txtPrefix.Text;
                 xFont.Suffix = txtSuffix.Text;
+                xFont.Seprator = txtSeprator.Text;
                 KXSettings.xSerialize();
 
                 gFonts.FontName = xFont.xName;
