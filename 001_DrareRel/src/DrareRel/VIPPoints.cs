@@ -101,7 +101,8 @@ namespace DrareRel
 
         /// <summary>
         /// Sorts the VIPs by chainage and works out each one's vertical curve (the end VIPs get
-        /// none, though the CLen typed on them is kept), saves them, and sets the centre line's levels from them (CLPoints.SetZ1).
+        /// none, though the CLen typed on them is kept), saves them, and sets the centre line's
+        /// levels from them (CLPoints.SetZ1).
         /// </summary>
         public static void Recalculatez()
         {
