@@ -109,7 +109,7 @@ namespace DaldaDex
                             if (double.TryParse(_Row[1].Value.ToString(), out _Y))
                             {
                                 _X = _Y;
-                                double.TryParse(_Row[2].Value.ToString(), out _X);
+                                if (!double.TryParse(_Row[2].Value.ToString(), out _X)) _X = _Y;
                                 _Points.Add(new gcPoint(0, _X, _Y, ch, 0, "", _Row[3].Value.ToString()));
                             }
                         }
