@@ -440,11 +440,11 @@ namespace DaldaDex
                 int lRowIndex = lCell.RowIndex;
                 if (lWSName == "General")
                 {
-                    if (lColIndex == 1)
+                    if (lColIndex == 1 && lRowIndex == 9)
                     {
-                        // On "General" any double-click in column 1 edits the graph colour at row
-                        // 9, whatever row was clicked. In column 2 the clicked row is used, which
-                        // fits the font colour rows 20 to 23.
+                        // On "General" a double-click in column 1 edits the graph colour only at
+                        // row 9. In column 2 the clicked row is used, which fits the font colour
+                        // rows 20 to 23.
                         BCFunctions.SelectColor(mGenCol1[9]);
                     }
                     else if (lColIndex == 2)
