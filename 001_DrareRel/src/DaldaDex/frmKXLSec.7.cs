@@ -167,11 +167,10 @@ namespace DaldaDex
             try
             {
                 if (mLeaderLen == 0) return;
-                // The starting chainage is taken from the point at index xLineNo, so the line
-                // number also picks the start point. If Count equals xLineNo the indexer throws,
-                // and the catch below swallows it, so no leaders are drawn.
-                if (xPoints.Count < xLineNo) return;
-                double aCH = xPoints[xLineNo].CH;
+                // The starting chainage is taken from the first point, so the spacing counts
+                // from the start of the piece. An empty piece draws no leaders.
+                if (xPoints.Count == 0) return;
+                double aCH = xPoints[0].CH;
                 double LCH = 0;
                 for (int Ii = 0; Ii < xPoints.Count; Ii++)
                 {
@@ -382,10 +381,9 @@ namespace DaldaDex
                         // chainage range. The tick runs from one font height below the row's top
                         // edge up to that edge.
                         DrawText1(xPoints[i].PtNo, new gPoint(xPoints[i].CH / mHorScale, mMinY / mVerScale + xFontHeight), xFontHeight, xFontOR, xColorIndex, xMargin);
-                        // Here xMargin and xFontHeight are added to mMinY before dividing by
-                        // mVerScale. In DrawText1 and DrawBTRBox the margin is added after
-                        // dividing, so the two agree only when mVerScale is 1.
-                        DrawLine(new gPoint(xPoints[i].CH / mHorScale, (mMinY + xMargin - xFontHeight) / mVerScale), new gPoint(xPoints[i].CH / mHorScale, (mMinY + xMargin) / mVerScale),
+                        // Here xMargin and xFontHeight are added after dividing mMinY by
+                        // mVerScale, as in DrawText1 and DrawBTRBox.
+                        DrawLine(new gPoint(xPoints[i].CH / mHorScale, mMinY / mVerScale + xMargin - xFontHeight), new gPoint(xPoints[i].CH / mHorScale, mMinY / mVerScale + xMargin),
                         xColorIndex, mLineTypeSolid);
                     }
                 }
