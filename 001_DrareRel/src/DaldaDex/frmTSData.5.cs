@@ -362,8 +362,9 @@ namespace DaldaDex
 
                 VDFC.BaseControl.ActiveDocument.ZoomExtents();
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -111,6 +111,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             finally
             {

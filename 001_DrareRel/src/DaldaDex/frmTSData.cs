@@ -86,7 +86,7 @@ namespace DaldaDex
         /// <summary>
         /// The results tab recomputes on every visit using the method picked in mProcess, so edits
         /// to the input sheets take effect without an explicit run. Any failure in a calculation or
-        /// a draw is swallowed by the empty catch, and the tab is then shown without fresh results.
+        /// a draw is reported to the user in a message box.
         /// </summary>
         private void TC_SelectedIndexChanged(object sender, EventArgs e)
         {
@@ -140,8 +140,9 @@ namespace DaldaDex
                     }
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 
