@@ -631,9 +631,10 @@ namespace DrareRel
                 // give y1=1, y2=-1, PC.x=1, PC.y=0, Radius=1.
                 PC.x = (y1 * y2 * (P1.y - P3.y) + y2 * (P1.x + P2.x) - y1 * (P2.x + P3.x)) / (2 * (y2 - y1));
                 // The centre y is taken on the bisector of P1-P2, whose slope is -1/y1. A
-                // horizontal first chord (y1 == 0) gives an infinite slope here, and the result is
-                // not finite.
-                PC.y = (-1) / y1 * (PC.x - (P1.x + P2.x) / 2) + (P1.y + P2.y) / 2;
+                // horizontal first chord (y1 == 0) has a vertical bisector, so the bisector of
+                // P2-P3 is used instead.
+                PC.y = (y1 == 0) ? (-1) / y2 * (PC.x - (P2.x + P3.x) / 2) + (P2.y + P3.y) / 2
+                    : (-1) / y1 * (PC.x - (P1.x + P2.x) / 2) + (P1.y + P2.y) / 2;
                 Radius = Math.Sqrt((P1.x - PC.x) * (P1.x - PC.x) + (P1.y - PC.y) * (P1.y - PC.y));
                 return true;
             }
@@ -759,8 +760,7 @@ namespace DrareRel
         /// <summary>
         /// The zero-ceiling routine rounds away from zero, but here the lower bound on the factor
         /// is 1 rather than 0.0001, so fractional factors return the input unchanged. Example with
-        /// factor 1: 2.3 gives 3. For negative input, -2.3 gives -4, because of the extra
-        /// subtraction at the return.
+        /// factor 1: 2.3 gives 3. For negative input, -2.3 gives -3.
         /// </summary>
         internal static double MyZeroCeiling(double xToBeRounded, double RoundFactor)
         {
@@ -781,7 +781,7 @@ namespace DrareRel
                     {
                         ReturnValue -= RoundFactor;
                     } while (ReturnValue >= xToBeRounded);
-                    return ReturnValue - RoundFactor;
+                    return ReturnValue;
                 }
                 if (xToBeRounded > 0)
                 {
@@ -879,8 +879,7 @@ namespace DrareRel
         /// <summary>
         /// xPoints must be sorted with OS decreasing from the first point to the last, because the
         /// guards reject an OS beyond either end, and an exact match returns that point's level.
-        /// The interpolation loop, however, looks for the first next point whose OS is above the
-        /// target.
+        /// The interpolation loop looks for the first next point whose OS is below the target.
         /// </summary>
         internal static bool GetLevelRL(List<LDTCSPoint> xPoints, double OS, ref double RL)
         {
@@ -898,7 +897,7 @@ namespace DrareRel
                 }
                 for (int i = 0; i < xPoints.Count - 1; i++)
                 {
-                    if (xPoints[i + 1].OS > OS)
+                    if (xPoints[i + 1].OS < OS)
                     {
                         RL = xPoints[i].Z + (OS - xPoints[i].OS) * (xPoints[i + 1].Z - xPoints[i].Z) / (xPoints[i + 1].OS - xPoints[i].OS);
                         return true;
@@ -980,8 +979,9 @@ namespace DrareRel
                 stream.Close();
 
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
         public static object XMLDeserialize(object xObject, string xFileNameWithPath)
@@ -1196,8 +1196,9 @@ namespace DrareRel
                     xml.Serialize(stream, xObject);
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }//New Serializer using less code, use a try catch.
         public static void OpenFile(string xFileNameWithPath)
@@ -1223,11 +1224,11 @@ namespace DrareRel
         /// <summary>
         /// This is an even-odd ray test on crossings to the left of P. The loop covers consecutive
         /// pairs only, so the polygon is closed only if the last point repeats the first. The
-        /// starting value of true means an even number of crossings returns true.
+        /// starting value of false means an odd number of crossings returns true.
         /// </summary>
         internal static bool ISPointInPolygon(List<gcPoint> xLst, gcPoint P)
         {
-            bool _Result = true;
+            bool _Result = false;
             try
             {
                 double X;
