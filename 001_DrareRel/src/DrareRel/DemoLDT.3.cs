@@ -310,8 +310,6 @@ namespace DrareRel
         /// </summary>
         private static void WriteToFileDXF(string xPath, string xFileName, List<string> xData)
         {
-            // Failures are swallowed silently, so a caller cannot tell whether the file was
-            // written.
             try
             {
                 string xFull = xPath + "\\" + xFileName + ".DXF";
@@ -325,13 +323,14 @@ namespace DrareRel
                 SW.Write(sb);
                 SW.Close();
             }
-            catch
+            catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
         /// <summary>
         /// Plain text lines saved with a ".DOC" extension; no word-processor formatting is
-        /// produced, and failures are ignored as in the DXF writer.
+        /// produced, and failures are reported in a message box as in the CSV writer.
         /// </summary>
         public static void WriteToFileDoc(string xPath, string xFileName, List<string> xData)
         {
@@ -348,8 +347,9 @@ namespace DrareRel
                 SW.Write(sb);
                 SW.Close();
             }
-            catch
+            catch (Exception Ex)
             {
+                MessageBox.Show(Ex.Message);
             }
         }
         /// <summary>
