@@ -11,6 +11,7 @@ namespace DrareRel
     {
         public static gcKXCS CS = new gcKXCS();
         public static double mCH = 0;
+        private static bool mXmlFailed = false;
         public KXCS()
         {
             CS = new gcKXCS();
@@ -25,7 +26,7 @@ namespace DrareRel
             try
             {
                 DeserialiseXML(xCh);
-                Searilize();
+                if (!mXmlFailed) Searilize();
             }
             catch
             {
@@ -34,6 +35,7 @@ namespace DrareRel
         }
         public static void DeserialiseXML(double xCh)
         {
+            mXmlFailed = false;
             try
             {
                 mCH = xCh;
@@ -54,7 +56,7 @@ namespace DrareRel
                     }
                     catch
                     {
-
+                        mXmlFailed = true;
                     }
                 }
                 finally
@@ -65,6 +67,7 @@ namespace DrareRel
             }
             catch
             {
+                mXmlFailed = true;
                 CS = new gcKXCS();
             }
         }
