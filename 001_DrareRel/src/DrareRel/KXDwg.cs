@@ -610,7 +610,7 @@ namespace DrareRel
                     // Only vertices with a positive radius are rounded.
                     if (xPoints[i].R > 0)
                     {
-                        int v = lPolyLine.VertexList.FindVertexPoint(new VectorDraw.Geometry.gPoint(xPoints[i].OS, xPoints[i].Z));
+                        int v = lPolyLine.VertexList.FindVertexPoint(new VectorDraw.Geometry.gPoint(xPoints[i].OS * HS, xPoints[i].Z * VS));
 
                         if (v > -1)
                             lPolyLine.FilletRadiusAtIndex(xPoints[i].R, v);
@@ -1111,7 +1111,9 @@ namespace DrareRel
 
                     if (SelLevel1 != null && SelLevel2 != null)
                     {
-                        GetBTRValuesForLevelHeight1(SelLevel1, SelLevel2, out RetPoints);
+                        List<VectorDraw.Geometry.gPoint> xHtPoints;
+                        GetBTRValuesForLevelHeight1(SelLevel1, SelLevel2, out xHtPoints);
+                        RetPoints.AddRange(xHtPoints);
                     }
                 }
                 return true;
@@ -2386,7 +2388,7 @@ namespace DrareRel
                 // the top.
                 if (xDwgDetail.V8 == "0")//Complete
                 {
-                    xDrawLine(new VectorDraw.Geometry.gPoint(P1.OS * mHS, mMinY), new VectorDraw.Geometry.gPoint(P1.OS, mMaxY), xColor, 1, 1, xLineType, xLineWeight);
+                    xDrawLine(new VectorDraw.Geometry.gPoint(P1.OS * mHS, mMinY), new VectorDraw.Geometry.gPoint(P1.OS * mHS, mMaxY), xColor, 1, 1, xLineType, xLineWeight);
                 }
                 else if (xDwgDetail.V8 == "1")//Bottom
                 {
@@ -3722,10 +3724,10 @@ namespace DrareRel
                     xStr = Convert.ToString(ASD[i].Width);
                     xDrawText2(xStr, xPI, xFont, xColor, 1, 1);
 
-                    if (ASD[0].H2 < 0)
+                    if (ASD[i].H2 < 0)
                     {
                         xPI.x = PI.x + (4 * CellW) + (CellW / 2);
-                        xStr = Convert.ToString(Math.Abs(ASD[0].H2));
+                        xStr = Convert.ToString(Math.Abs(ASD[i].H2));
                         xDrawText2(xStr, xPI, xFont, xColor, 1, 1);
 
                         xPI.x = PI.x + (5 * CellW) + (CellW / 2);
@@ -3738,11 +3740,11 @@ namespace DrareRel
                         xDrawText2("0", xPI, xFont, xColor, 1, 1);
 
                         xPI.x = PI.x + (5 * CellW) + (CellW / 2);
-                        xStr = Convert.ToString(Math.Abs(ASD[0].H2));
+                        xStr = Convert.ToString(Math.Abs(ASD[i].H2));
                         xDrawText2(xStr, xPI, xFont, xColor, 1, 1);
                     }
 
-                    if (ASD[0].AvgH < 0)
+                    if (ASD[i].AvgH < 0)
                     {
                         xPI.x = PI.x + (6 * CellW) + (CellW / 2);
                         xStr = Convert.ToString(Math.Abs(ASD[i].AvgH));
@@ -3893,7 +3895,7 @@ namespace DrareRel
                     xStr = Convert.ToString(ASD[i].Width);
                     xDrawText2(xStr, xPI, xFont, xColor, 1, 1);
 
-                    if (ASD[0].H2 < 0)
+                    if (ASD[i].H2 < 0)
                     {
                         xPI.x = PI.x + (4 * CellW) + (CellW / 2);
                         xDrawText2("0", xPI, xFont, xColor, 1, 1);
@@ -3901,11 +3903,11 @@ namespace DrareRel
                     else
                     {
                         xPI.x = PI.x + (4 * CellW) + (CellW / 2);
-                        xStr = Convert.ToString(Math.Abs(ASD[0].H2));
+                        xStr = Convert.ToString(Math.Abs(ASD[i].H2));
                         xDrawText2(xStr, xPI, xFont, xColor, 1, 1);
                     }
 
-                    if (ASD[0].AvgH < 0)
+                    if (ASD[i].AvgH < 0)
                     {
                         xPI.x = PI.x + (5 * CellW) + (CellW / 2);
                         xDrawText2("0", xPI, xFont, xColor, 1, 1);
