@@ -71,8 +71,9 @@ namespace DrareRel
                 xs.Serialize(fs, xObject);
                 fs.Close();
             }
-            catch (Exception)
+            catch (Exception exception)
             {
+                MessageBox.Show(exception.Message);
             }
         }
         /// <summary>
