@@ -387,7 +387,7 @@ namespace DrareRel
             }
         }
 
-        static string GetFilePath(string xFileName)
+        internal static string GetFilePath(string xFileName)
         {
             try
             {

@@ -12,16 +12,23 @@ namespace DrareRel
     public static class ProcessCodeDefs
     {
         static List<LDTProcessCodeDef> mLst = new List<LDTProcessCodeDef>();
+        static bool mLoadFailed = false;
 
         internal static void xSerialize()
         {
             try
             {
                 string xName = "ProcessCodes.XML";
+                if (mLoadFailed)
+                {
+                    MessageBox.Show("ProcessCodes.XML could not be read, so changes were not saved to it.");
+                    return;
+                }
                 BCFunctions.xXMLSerialize<LDTProcessCodeDef>(mLst, xName);
             }
-            catch
+            catch (Exception ex)
             {
+                MessageBox.Show("Could not save ProcessCodes.XML: " + ex.Message);
             }
         }
 
@@ -34,9 +41,12 @@ namespace DrareRel
                 mLst = new List<LDTProcessCodeDef>();
 
                 mLst = BCFunctions.xXMLDeSerialize<LDTProcessCodeDef>(xName);
+                mLoadFailed = false;
             }
-            catch
+            catch (Exception ex)
             {
+                mLoadFailed = System.IO.File.Exists(BCFunctions.GetFilePath("ProcessCodes.XML"));
+                if (mLoadFailed) MessageBox.Show("Could not read ProcessCodes.XML: " + ex.Message);
             }
         }
 
