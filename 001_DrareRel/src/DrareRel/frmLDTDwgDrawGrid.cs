@@ -580,7 +580,7 @@ namespace DrareRel
                 // mMaxX. The bound is inclusive, so 0 to 120 by 10 gives 13 lines at 0, 10, …,
                 // 120. With a step such as 0.1, the repeated addition can land just above mMaxX
                 // and drop the last line.
-                for (double dX = this.mMinX; dX <= this.mMaxX; dX = dX + this.mXInc)
+                for (double dX = this.mMinX; this.mXInc > 0 && dX <= this.mMaxX; dX = dX + this.mXInc)
                 {
                     DrawGridLines(dX, mMinY, dX, mMaxY, "PtsGrid", SColor);
 
@@ -593,7 +593,7 @@ namespace DrareRel
 
                 }
 
-                for (double dY = this.mMinY; dY <= this.mMaxY; dY = dY + this.mYInc)
+                for (double dY = this.mMinY; this.mYInc > 0 && dY <= this.mMaxY; dY = dY + this.mYInc)
                 {
                     DrawGridLines(mMinX, dY, mMaxX, dY, "PtsGrid", SColor);
                     // Row labels stay level. The left one is right-justified so it ends mdX left
