@@ -16,10 +16,9 @@ namespace DrareRel
         private string mAttPointNo;
         private string mAttDesc;
         /// <summary>
-        /// Static, so every instance of this form reads from the document passed to the most recent
-        /// constructor.
+        /// Per instance, so each form reads from the document passed to its own constructor.
         /// </summary>
-        private static vdDocument mDocument;
+        private vdDocument mDocument;
 
         #endregion Fields
 
@@ -113,6 +112,7 @@ namespace DrareRel
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message, "CalQuan");
             }
             finally { Cursor = Cursors.Default; }
         }
@@ -131,6 +131,7 @@ namespace DrareRel
             }
             catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message, "CalQuan");
             }
             finally { Cursor = Cursors.Default; }
         }
@@ -266,6 +267,8 @@ namespace DrareRel
             }
             catch (System.Exception ex)
             {
+                Cursor = Cursors.Default;
+                MessageBox.Show(ex.Message, "CalQuan");
             }
         }
 
