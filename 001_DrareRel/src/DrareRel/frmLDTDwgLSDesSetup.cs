@@ -414,6 +414,7 @@ namespace DrareRel
                 if (lstPoints.SelectedIndex == -1) return;
                 int Index = lstPoints.SelectedIndex;
                 LSDesDefs.DelByV1andV2("KXPoint", lstPoints.SelectedItem.ToString());
+                LSDesDefs.xSerialize();
                 PopKXPointLine();
                 // Keeps the selection at the same position after the list is rebuilt, stepping
                 // back one when the last item was removed. For example, removing index 2 of 3
@@ -533,6 +534,7 @@ namespace DrareRel
                 if (lstStringsSel.SelectedIndex == -1) return;
                 int Index = lstStringsSel.SelectedIndex;
                 LSDesDefs.DelByV1andV2("String", lstStringsSel.SelectedItem.ToString());
+                LSDesDefs.xSerialize();
                 PopStringsSelected();
                 if (Index > (lstStringsSel.Items.Count - 1))
                 {
