@@ -583,8 +583,11 @@ namespace DrareRel
                 BCFunctions.SetColor(lblPointPlineColor, xProcessCode.PtColIndex);
                 if (xTnames[0] == "Point")
                 {
-                    // Section check boxes are only ever set to true here. A section left checked
-                    // by an earlier selection stays checked, and its boxes keep their old text.
+                    // Section check boxes follow the definition. A disabled section keeps the old
+                    // text in its boxes.
+                    chkShowDesc.Checked = xProcessCode.PtTxtchk;
+                    chkSymbolblock.Checked = xProcessCode.PtSymchk;
+                    chkShowPointNumbers.Checked = xProcessCode.PtNochk;
                     if (xProcessCode.PtTxtchk)
                     {
                         chkShowDesc.Checked = true;
@@ -660,10 +663,8 @@ namespace DrareRel
                 {
                     if (!ValidationForPoint()) return;
 
-                    // mType is not refreshed in this handler. It holds the value from the last
-                    // ValidationForLstBox call or from GetSettings, while the branch taken follows
-                    // the type in the list entry.
-                    xProcessCode.Type = mType;
+                    // The type is taken from the list entry, which also picks the branch taken.
+                    xProcessCode.Type = xNames[0];
                     // Name and layer come from the edit boxes, so Update can also rename the
                     // selected code.
                     xProcessCode.Name = mName;
@@ -695,7 +696,7 @@ namespace DrareRel
                 {
                     if (!ValidationForPLine()) return;
 
-                    xProcessCode.Type = mType;
+                    xProcessCode.Type = xNames[0];
                     xProcessCode.Name = mName;
                     xProcessCode.Layer = mLayer;
                     xProcessCode.PtColIndex = 6;
@@ -911,6 +912,9 @@ namespace DrareRel
                     xInsert.InsertionPoint = new gPoint(xPoint.X + ProcessCode.PtSymDX, xPoint.Y + ProcessCode.PtSymDY);
                     xInsert.PenColor.ColorIndex = xColor;
                     xInsert.Rotation = ProcessCode.PtSymOri;
+                    xInsert.Xscale = ProcessCode.PtSymSca;
+                    xInsert.Yscale = ProcessCode.PtSymSca;
+                    xInsert.Zscale = ProcessCode.PtSymSca;
                     xInsert.CreateDefaultAttributes();
                     mDocument.Model.Entities.AddItem(xInsert);
                 }
@@ -1003,7 +1007,8 @@ namespace DrareRel
                     vdLine.HatchProperties = new vdHatchProperties();
                     vdLine.HatchProperties.FillMode = VdConstFill.VdFillModeHatch;
                     vdLine.HatchProperties.HatchPattern = mDocument.HatchPatterns.FindName(ProcessCode.PlHatPat);
-                    vdLine.HatchProperties.HatchScale = 0.5;
+                    vdLine.HatchProperties.HatchScale = ProcessCode.PlHatSca;
+                    vdLine.HatchProperties.HatchAngle = ProcessCode.PlHatOri;
                 }
                 mDocument.ActiveLayOut.Entities.AddItem(vdLine);
                 return true;
