@@ -172,7 +172,7 @@ namespace DrareRel
                     {
                         // V3 is the contour interval. It is parsed with the current culture, and a
                         // non-numeric value throws, which ends the whole run in the outer catch
-                        // without a status line.
+                        // with an error status line.
                         ContourPoints.CalculateContourIntervals(Convert.ToDouble(arrStr[4]), true, string.Empty, false);
                         ContourPoints.GenerateContours();
                         LDTContoursDraw.xDrawContours(mDocument);
@@ -341,13 +341,14 @@ namespace DrareRel
                     #endregion
                 }
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                lstScriptStatus.Items.Add("Script Run Failed...." + ex.Message);
             }
             finally
             {
                 // Restored in finally, because an exception anywhere in the loop leaves through
-                // the empty catch.
+                // the catch.
                 this.Cursor = Cursors.Default;
             }
         }
