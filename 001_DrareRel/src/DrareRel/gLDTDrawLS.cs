@@ -1418,7 +1418,7 @@ namespace DrareRel
                             }
                             if (mLSVIPSlope != "")
                             {
-                                xDrawText(xVDDoc, "Gradiant " + Convert.ToString(Math.Round(xISlope, 2)) + " ", new gPoint(xCh, xZ2 - 2 * mTxtSzVIPTop),
+                                xDrawText(xVDDoc, "Gradiant " + Convert.ToString(Math.Round(xISlope / mMFY, 2)) + " ", new gPoint(xCh, xZ2 - 2 * mTxtSzVIPTop),
                             mFontVIPTopText, xYawr, "2", xVal, xColor);
                             }
 
@@ -1447,7 +1447,7 @@ namespace DrareRel
                     }
                     if (mLSVIPSlope != "")
                     {
-                        xDrawText(xVDDoc, "Gradiant " + Convert.ToString(Math.Round(xISlope, 2)) + " ", new gPoint(xCh, xZ1 - 2 * mTxtSzVIPTop),
+                        xDrawText(xVDDoc, "Gradiant " + Convert.ToString(Math.Round(xISlope / mMFY, 2)) + " ", new gPoint(xCh, xZ1 - 2 * mTxtSzVIPTop),
                       mFontVIPTopText, xYawr, "0", xVal, xColor);
                     }
                 }
