@@ -4,6 +4,9 @@ namespace DrareRel
 {
     internal static class gcLDTFileRead
     {
+        // The files hold dot decimals, so numbers are read alike under every culture.
+        static bool TryParseNumber(string xText, out double xValue) => double.TryParse(xText, System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out xValue);
+
         //Διαβάσματα αρχείου ακτίνα(δις) x y z code. 
 
         public static void PointsReadFromFileXYZC(string xFileName)
@@ -36,7 +39,7 @@ namespace DrareRel
                                 // Code is optional: missing fourth column or an empty one gives an
                                 // empty code.
                                 xCode = xA.Length < 4 ? "" : xA[3] == "" ? "" : xA[3].Trim();
-                                if (double.TryParse(xA[0], out X) && double.TryParse(xA[1], out Y) && double.TryParse(xA[2], out Z))
+                                if (TryParseNumber(xA[0], out X) && TryParseNumber(xA[1], out Y) && TryParseNumber(xA[2], out Z))
                                 {
                                     // Design and display coordinates start equal; the point number
                                     // is the running counter, not a value from the file.
@@ -79,7 +82,7 @@ namespace DrareRel
                     {
                         // Rows need at least four columns; column 0 is used as the point number as
                         // given and may be empty, in which case it stays empty.
-                        if (double.TryParse(xA[1], out X) && double.TryParse(xA[2], out Y) && double.TryParse(xA[3], out Z))
+                        if (TryParseNumber(xA[1], out X) && TryParseNumber(xA[2], out Y) && TryParseNumber(xA[3], out Z))
                         {
                             if (xA[0] == "") { xA[0] = ""; }
                             string tDesc = "";
@@ -122,7 +125,7 @@ namespace DrareRel
                     {
                         if (xA.Length > 2)
                         {
-                            if (double.TryParse(xA[0], out X) && double.TryParse(xA[1], out Y) && double.TryParse(xA[2], out Z))
+                            if (TryParseNumber(xA[0], out X) && TryParseNumber(xA[1], out Y) && TryParseNumber(xA[2], out Z))
                             {
                                 // xCode is declared outside the loop, so a row with only three
                                 // columns inherits the code of the last row that had one.
@@ -171,7 +174,7 @@ namespace DrareRel
                         {
                             // Column 0 is the point number; columns 1 to 3 are N, E, H and are
                             // stored with E as X and N as Y.
-                            if (double.TryParse(xA[1], out N) && double.TryParse(xA[2], out E) && double.TryParse(xA[3], out H))
+                            if (TryParseNumber(xA[1], out N) && TryParseNumber(xA[2], out E) && TryParseNumber(xA[3], out H))
                             {
                                 if (xA.Length > 4) 
                                 { 
@@ -227,11 +230,11 @@ namespace DrareRel
                         {
                             // Column 0 is reparsed through its string form; if it does not parse,
                             // xName keeps the previous row's value and the row reuses that X.
-                            if (double.TryParse(xA[0], out X))
+                            if (TryParseNumber(xA[0], out X))
                             {
                                 xName = X.ToString();
                             }
-                            if (double.TryParse(xName, out X) && double.TryParse(xA[1], out Y) && double.TryParse(xA[2], out Z))
+                            if (TryParseNumber(xName, out X) && TryParseNumber(xA[1], out Y) && TryParseNumber(xA[2], out Z))
                             {
                                 if (xA.Length > 3)
                                 {
@@ -294,7 +297,7 @@ namespace DrareRel
                     {
                         if (xA.Length > 2)
                         {
-                            if (double.TryParse(xA[0], out X) && double.TryParse(xA[1], out Y) && double.TryParse(xA[2], out Z))
+                            if (TryParseNumber(xA[0], out X) && TryParseNumber(xA[1], out Y) && TryParseNumber(xA[2], out Z))
                             {
                                 if (xA.Length > 3)
                                 {
@@ -320,8 +323,9 @@ namespace DrareRel
                 }
                 _ = PointGroups.xSerialize();
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -346,7 +350,7 @@ namespace DrareRel
                     {
                         if (xA.Length > 2)
                         {
-                            if (double.TryParse(xA[0], out X) && double.TryParse(xA[1], out Y) && double.TryParse(xA[2], out Z))
+                            if (TryParseNumber(xA[0], out X) && TryParseNumber(xA[1], out Y) && TryParseNumber(xA[2], out Z))
                             {
                                 if (xA.Length > 3)
                                 {
@@ -372,8 +376,9 @@ namespace DrareRel
                 }
                 _ = PointGroups.xSerialize();
             }
-            catch (System.Exception)
+            catch (System.Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
@@ -404,7 +409,7 @@ namespace DrareRel
                     xVals = xLine.ToString().Split(',');
                     if (xVals.Length > 2)
                     {
-                        if (double.TryParse(xVals[0], out X))
+                        if (TryParseNumber(xVals[0], out X))
                         {
                             // Each later row gives X in column 0 and one Z per header column; a
                             // cell whose header or value does not parse is skipped, and a row
@@ -412,9 +417,9 @@ namespace DrareRel
                             // catch.
                             for (int c = 1; c < xVals.Length; c++)
                             {
-                                if (double.TryParse(xA[c], out Y))
+                                if (TryParseNumber(xA[c], out Y))
                                 {
-                                    if (double.TryParse(xVals[c], out Z))
+                                    if (TryParseNumber(xVals[c], out Z))
                                     {
                                         PointGroups.Add(new gcPoint(X, Y, Z, X, Y, System.Convert.ToString(I), xCode));
                                         I += 1;
