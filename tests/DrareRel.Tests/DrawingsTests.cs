@@ -119,6 +119,8 @@ namespace DrareRel.Tests
                 Assert.Equal(3, xVIP.VertexList.Count);
                 Assert.Equal(103 * Alignments.mVerScale, xVIP.VertexList[1].y, 6);
                 Assert.Contains(Tagged(xDoc, "VIP_ALN1").OfType<vdText>(), t => t.TextString.StartsWith("LVL : 103"));
+                // The grade labels give the real gradients, 3 in 50 and -2 in 50, whatever the vertical scale.
+                Assert.Equal(new[] { "Gradiant 0.06 ", "Gradiant -0.04 " }, Tagged(xDoc, "VIP_ALN1").OfType<vdText>().Select(t => t.TextString).Where(t => t.StartsWith("Gradiant")));
                 Assert.True(Tagged(xDoc, "Graph").OfType<vdLine>().Count() > 4);
                 List<string> xTable = Tagged(xDoc, "BTR").OfType<vdText>().Select(t => t.TextString).ToList();
                 Assert.Contains("Chainage   ", xTable);
@@ -165,7 +167,7 @@ namespace DrareRel.Tests
                 Directory.CreateDirectory(TestProject.Drive + "Blocks");
                 File.WriteAllText(TestProject.Drive + "Blocks" + Path.DirectorySeparatorChar + "TREE.dxf", "0\nEOF\n");
                 ProcessCodeDefs.Clear();
-                ProcessCodeDefs.Add(new LDTProcessCodeDef { Type = "Point", Name = "TREE", PtSymchk = true, PtSym = "TREE", PtSymLay = "Trees", PtSymDX = 1, PtTxtchk = true, PtTxtDes = "Tree", PtTxtLay = "Trees", PtTxtSz = 1 }, false);
+                ProcessCodeDefs.Add(new LDTProcessCodeDef { Type = "Point", Name = "TREE", PtSymchk = true, PtSym = "TREE", PtSymLay = "Trees", PtSymDX = 1, PtSymSca = 2, PtTxtchk = true, PtTxtDes = "Tree", PtTxtLay = "Trees", PtTxtSz = 1 }, false);
                 ProcessCodeDefs.Add(new LDTProcessCodeDef { Type = "PLine", Name = "KERB", Layer = "Kerb", PlSegLen = 5 }, false);
 
                 using (var xForm = new frmLDTDwgProcessCodes(xMain.ActiveDocument, "Survey Codes"))
@@ -179,6 +181,7 @@ namespace DrareRel.Tests
 
                 List<vdFigure> xAll = xMain.ActiveDocument.ActiveLayOut.Entities.Cast<vdFigure>().ToList();
                 Assert.Equal(new[] { 11.0, 31 }, xAll.OfType<vdInsert>().Where(i => i.Block.Name == "TREE").Select(i => i.InsertionPoint.x).OrderBy(x => x));
+                Assert.All(xAll.OfType<vdInsert>(), i => Assert.Equal(2, i.Xscale));
                 Assert.Equal(2, xAll.OfType<vdText>().Count(t => t.TextString == "Tree" && t.Layer.Name == "Trees"));
                 vdPolyline xKerb = xAll.OfType<vdPolyline>().Single(p => p.Layer.Name == "Kerb");
                 Assert.Equal(new[] { 0.0, 1, 2, 3 }, xKerb.VertexList.Cast<VectorDraw.Geometry.Vertex>().Select(v => v.x).OrderBy(x => x));

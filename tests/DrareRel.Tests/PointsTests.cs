@@ -42,6 +42,12 @@ namespace DrareRel.Tests
 
                 var xPts = Read("1,2,3,A\nx,1,1\n4,5,6\n", gcLDTFileRead.PointsReadFromFileXYZC);
                 Assert.Equal(new[] { "1|1|2|3|A", "2|4|5|6|" }, xPts.Select(p => p.PtNo + "|" + p.X + "|" + p.Y + "|" + p.Z + "|" + p.Code));
+                // Dot decimals are read as such also where the dot separates thousands.
+                var xCulture = System.Threading.Thread.CurrentThread.CurrentCulture;
+                System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("de-DE");
+                try { xPts = Read("1.5,2.25,3\n", gcLDTFileRead.PointsReadFromFileXYZC); }
+                finally { System.Threading.Thread.CurrentThread.CurrentCulture = xCulture; }
+                Assert.Equal(new[] { 1.5, 2.25 }, new[] { xPts.Single().X, xPts.Single().Y });
                 xPts = Read("P7,1,2,3,Desc\n", gcLDTFileRead.PointsReadFromFilePXYZC);
                 Assert.Equal("P7|Desc", xPts.Single().PtNo + "|" + xPts.Single().Code);
                 xPts = Read("100,200,5,C\n", gcLDTFileRead.PointsReadFromFileNERLC);
@@ -128,6 +134,28 @@ namespace DrareRel.Tests
                 PointGroups.Name = "PTS1";
                 xP = PointGroups.GetList().Single();
                 Assert.Equal(new[] { 0, 0, 11.125, 0, 0 }, new[] { xP.X, xP.Y, xP.Z, xP.CH, xP.OS });
+            }
+        }
+
+        [Fact]
+        public void DrawGridWithAZeroXIncrementDrawsOnlyTheRows()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                const System.Reflection.BindingFlags xAny = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                using (var xForm = new frmLDTDwgDrawGrid(xMain.ActiveDocument))
+                {
+                    T Field<T>(string xName) => (T)typeof(frmLDTDwgDrawGrid).GetField(xName, xAny).GetValue(xForm);
+                    void Call(string xName) => typeof(frmLDTDwgDrawGrid).GetMethod(xName, xAny).Invoke(xForm, new object[] { null, EventArgs.Empty });
+                    Call("frmLDTDwgDrawGrid_Load");
+                    Field<TabControl>("TC").SelectedIndex = 0;
+                    foreach (var (xBox, xText) in new[] { ("txtMinX", "0"), ("txtMaxX", "20"), ("txtMinY", "0"), ("txtMaxY", "20"), ("txtXIncrement", "0"), ("txtYIncrement", "10") })
+                        Field<TextBox>(xBox).Text = xText;
+                    Call("btnDrawGrid_Click");
+                }
+                List<vdLine> xLines = xMain.ActiveDocument.ActiveLayOut.Entities.Cast<vdFigure>().OfType<vdLine>().ToList();
+                Assert.Equal(new[] { 0.0, 10, 20 }, xLines.Select(l => l.StartPoint.y));
+                Assert.All(xLines, l => Assert.Equal(l.StartPoint.y, l.EndPoint.y));
             }
         }
 
