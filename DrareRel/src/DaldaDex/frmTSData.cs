@@ -92,9 +92,7 @@ namespace DaldaDex
         {
             try
             {
-                TabPage selectedTab = this.TC.SelectedTab;
-                TabPage tabChOsRl = this.tabChOsRl;
-                if (selectedTab == tabChOsRl)
+                if (this.TC.SelectedTab == this.tabChOsRl)
                 {
                     if (this.mProcess == "String")
                     {
@@ -114,9 +112,7 @@ namespace DaldaDex
                 }
                 else
                 {
-                    TabPage tabData = this.TC.SelectedTab;
-                    TabPage tabChOsRl2 = this.tabData;
-                    if (tabData == tabChOsRl2)
+                    if (this.TC.SelectedTab == this.tabData)
                     {
                         // These two ifs are independent rather than chained. "AppGrid" fills
                         // nothing on the data tab.
@@ -131,9 +127,7 @@ namespace DaldaDex
                     }
                     else
                     {
-                        TabPage tabDrawing = this.TC.SelectedTab;
-                        TabPage tabChOsRl3 = this.tabDrawing;
-                        if (tabDrawing == tabChOsRl3)
+                        if (this.TC.SelectedTab == this.tabDrawing)
                         {
                             this.Draw();
                         }
@@ -157,9 +151,9 @@ namespace DaldaDex
                 // Each value is stored as the cell's text without any check, so a blank or
                 // non-numeric cell is saved as it stands. The saved list is rebuilt into the sheet
                 // by GetSetting.
-                Application.UserAppDataRegistry.SetValue("XYCL_LeftOS", ((CellValue)worksheet.Rows[0][1].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("XYCL_RightOS", ((CellValue)worksheet.Rows[1][1].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("XYCL_ScanR", ((CellValue)worksheet.Rows[2][1].Value).ToString());
+                Application.UserAppDataRegistry.SetValue("XYCL_LeftOS", worksheet.Rows[0][1].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("XYCL_RightOS", worksheet.Rows[1][1].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("XYCL_ScanR", worksheet.Rows[2][1].Value.ToString());
                 Row row = worksheet.Rows[3];
                 int i = 1;
                 double num = 0.0;
@@ -167,7 +161,7 @@ namespace DaldaDex
                 // Row 3 holds the offsets from column 1 onward; reading stops at the first cell
                 // that does not parse as a number, so a blank or text cell ends the list and any
                 // numbers after it are dropped. For example, 5, 10, blank, 20 saves "5,10".
-                while (double.TryParse(((CellValue)row[i].Value).ToString(), out num))
+                while (double.TryParse(row[i].Value.ToString(), out num))
                 {
                     // Each value is written with a leading comma, so the finished string starts
                     // with one extra comma that Substring(1) strips below. With 5 and 10 the text
@@ -178,21 +172,20 @@ namespace DaldaDex
                 // When no cell parses, the stored list falls back to a single offset of 5, the
                 // same default that GetSetting reads back. The key is then never saved as an empty
                 // string.
-                bool flag = string.IsNullOrEmpty(text);
-                if (flag)
+                if (string.IsNullOrEmpty(text))
                 {
                     text = ",5";
                 }
                 Application.UserAppDataRegistry.SetValue("XYCL_OS", text.Substring(1));
-                Application.UserAppDataRegistry.SetValue("SurveyTxtsize", ((CellValue)worksheet.Rows[6][1].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("SurveyColor", ((CellValue)worksheet.Rows[6][2].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("SurveyOrientation", ((CellValue)worksheet.Rows[6][3].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("CalTxtsize", ((CellValue)worksheet.Rows[7][1].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("CalColor", ((CellValue)worksheet.Rows[7][2].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("CalOrientation", ((CellValue)worksheet.Rows[7][3].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("XLineTxtsize", ((CellValue)worksheet.Rows[8][1].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("XLineColor", ((CellValue)worksheet.Rows[8][2].Value).ToString());
-                Application.UserAppDataRegistry.SetValue("XLineOrientation", ((CellValue)worksheet.Rows[8][3].Value).ToString());
+                Application.UserAppDataRegistry.SetValue("SurveyTxtsize", worksheet.Rows[6][1].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("SurveyColor", worksheet.Rows[6][2].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("SurveyOrientation", worksheet.Rows[6][3].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("CalTxtsize", worksheet.Rows[7][1].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("CalColor", worksheet.Rows[7][2].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("CalOrientation", worksheet.Rows[7][3].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("XLineTxtsize", worksheet.Rows[8][1].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("XLineColor", worksheet.Rows[8][2].Value.ToString());
+                Application.UserAppDataRegistry.SetValue("XLineOrientation", worksheet.Rows[8][3].Value.ToString());
             }
             catch
             {
@@ -264,9 +257,7 @@ namespace DaldaDex
         {
             try
             {
-                TabPage tabPage = e.TabPage;
-                TabPage tabSettings = this.tabSettings;
-                if (tabPage == tabSettings)
+                if (e.TabPage == this.tabSettings)
                 {
                     this.SetSetting();
                 }
@@ -350,8 +341,7 @@ namespace DaldaDex
                 // made to an earlier DemoPts.csv are lost. The header row "X,Y,Z,Code" becomes the
                 // first sheet row.
                 string text = BelviLio.PathProj + "\\DemoPts.csv";
-                bool flag = File.Exists(text);
-                if (flag)
+                if (File.Exists(text))
                 {
                     File.Delete(text);
                 }
@@ -400,8 +390,7 @@ namespace DaldaDex
                 // This works the same way as the points demo: DemoCL.csv is rewritten, and its
                 // header "CH,X,Y" lands in the first row.
                 string text = BelviLio.PathProj + "\\DemoCL.csv";
-                bool flag = File.Exists(text);
-                if (flag)
+                if (File.Exists(text))
                 {
                     File.Delete(text);
                 }
