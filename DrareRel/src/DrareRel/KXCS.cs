@@ -11,7 +11,6 @@ namespace DrareRel
     {
         public static gcKXCS CS = new gcKXCS();
         public static double mCH = 0;
-        private static bool mXmlFailed = false;
         public KXCS()
         {
             CS = new gcKXCS();
@@ -25,17 +24,15 @@ namespace DrareRel
         {
             try
             {
-                DeserialiseXML(xCh);
-                if (!mXmlFailed) Searilize();
+                if (DeserialiseXML(xCh)) Searilize();
             }
             catch
             {
                 CS = new gcKXCS();
             }
         }
-        public static void DeserialiseXML(double xCh)
+        public static bool DeserialiseXML(double xCh)
         {
-            mXmlFailed = false;
             try
             {
                 mCH = xCh;
@@ -44,7 +41,7 @@ namespace DrareRel
                 CS = new gcKXCS();
 
                 if (!File.Exists(name))
-                    return;
+                    return true;
                 FileStream fs = new FileStream(name, FileMode.Open, FileAccess.ReadWrite);
                 try
                 {
@@ -56,7 +53,7 @@ namespace DrareRel
                     }
                     catch
                     {
-                        mXmlFailed = true;
+                        return false;
                     }
                 }
                 finally
@@ -67,9 +64,10 @@ namespace DrareRel
             }
             catch
             {
-                mXmlFailed = true;
                 CS = new gcKXCS();
+                return false;
             }
+            return true;
         }
         public static void Deserialise(double xCh)
         {

@@ -34,9 +34,9 @@ namespace DrareRel
 
         internal static void xDeserialize()
         {
+            string xName = "ProcessCodes.XML";
             try
             {
-                string xName = "ProcessCodes.XML";
                 // If reading throws, the list stays empty instead of keeping stale entries.
                 mLst = new List<LDTProcessCodeDef>();
 
@@ -45,7 +45,7 @@ namespace DrareRel
             }
             catch (Exception ex)
             {
-                mLoadFailed = System.IO.File.Exists(BCFunctions.GetFilePath("ProcessCodes.XML"));
+                mLoadFailed = System.IO.File.Exists(BCFunctions.GetFilePath(xName));
                 if (mLoadFailed) MessageBox.Show("Could not read ProcessCodes.XML: " + ex.Message);
             }
         }
