@@ -71,9 +71,16 @@ namespace DrareRel.Tests
             {
                 FillProject();
                 // The plan definitions come from the project's file: labels on both sides.
-                BCFunctions.xXMLSerialize(new List<LDTPlanDesDef> { new LDTPlanDesDef(0, "PlanChainageLeft", "True", "", "", "") }, "PlanDesDefs.XML");
+                BCFunctions.xXMLSerialize(new List<LDTPlanDesDef> { new LDTPlanDesDef(0, "PlanChainageLeft", "True", "", "", ""), new LDTPlanDesDef(1, "String", "STR1", "", "", "") }, "PlanDesDefs.XML");
+                Strings.Name = "STR1";
+                Strings.Add(new gStringPoint(0, 1000, 1990, 0, ""));
+                Strings.Add(new gStringPoint(50, 1050, 1990, 0, ""));
+                Strings.xSerialize();
 
                 Run(xMain, "Plan");
+                // Drawn again, the plan replaces its parts, the string too.
+                Run(xMain, "Plan");
+                Assert.Single(Tagged(xMain.ActiveDocument, "STR-STR1"));
 
                 Assert.Equal(3, Tagged(xMain.ActiveDocument, "HIP_ALN1").OfType<vdPolyline>().Single().VertexList.Count);
                 Assert.Equal(6, Tagged(xMain.ActiveDocument, "CL_ALN1").OfType<vdPolyline>().Single().VertexList.Count);
@@ -151,6 +158,40 @@ namespace DrareRel.Tests
                 // The bottom table band (no level numbers given): its row title and values.
                 Assert.Contains("CH-Row", xSheet);
                 Assert.Contains("60.00", xSheet);
+            }
+        }
+
+        [Fact]
+        public void LongSectionSuperelevationRampsClippedAtTheWindowKeepTheirSlopes()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                // ALN1 turns 45 degrees left at its middle HIP: R 100, spirals of 20 m, e 5 %.
+                Alignments.Name = "ALN1";
+                HIPPoints.GetList().Clear();
+                HIPPoints.Add(new LDTHIPPoint(0, 1000, 2000));
+                HIPPoints.Add(new LDTHIPPoint(0, 1100, 2000, 100, 20, 0, 5) { LS2 = 20 });
+                HIPPoints.Add(new LDTHIPPoint(0, 1200, 2100));
+                HIPPoints.CLCalcXY(false);
+                LDTHIPPoint xCurve = HIPPoints.GetList()[1];
+                List<LSDwgDef> xSetUp = KXSettings.Current.mLDTLSDwgDef;
+                xSetUp.Add(new LSDwgDef(201, "LS1"));
+                xSetUp.Add(new LSDwgDef(2011011, "") { V2 = "20", V3 = "1", V4 = "LS-Title", V5 = "6", V6 = "1", V7 = "1", V8 = "1", V9 = "1", V10 = "1", V11 = "1", V12 = "1", V13 = "SOLID", V14 = "LS-Datum" });
+                xSetUp.Add(new LSDwgDef(2011031, "ALN_SuperElevation") { V2 = "ALN1", V5 = "LS-BTR", V6 = "10", V11 = "SE", V12 = "2.5" });
+                LSDwgDef xRange = new LSDwgDef(2011041, "") { V7 = "1" };
+                xSetUp.Add(xRange);
+                gLDTLSectionDrawing.Reset(xMain.ActiveDocument);
+                List<double> Ramps(double xFrom, double xTo)
+                {
+                    xRange.V2 = xFrom.ToString(); xRange.V3 = xTo.ToString();
+                    Assert.True(gLDTLSectionDrawing.CreateLS("201"));
+                    return xMain.ActiveDocument.ActiveLayOut.Entities.OfType<vdLine>().Where(l => l.StartPoint.x != l.EndPoint.x && l.StartPoint.y != l.EndPoint.y)
+                        .Select(l => Math.Round((l.EndPoint.y - l.StartPoint.y) / (l.EndPoint.x - l.StartPoint.x), 6)).OrderBy(m => m).ToList();
+                }
+
+                List<double> xWhole = Ramps(0, 300);
+                // From inside the lower start ramp to inside both end ramps: cut short, each keeps its slope.
+                Assert.Equal(xWhole, Ramps(xCurve.mPtTanToSp.CH + 15, xCurve.mPtArcToSp.CH + 5));
             }
         }
 

@@ -106,6 +106,27 @@ namespace DrareRel.Tests
         }
 
         [Fact]
+        public void DeleteCurrentInAChainageByCodeGridDeletesNoPoint()
+        {
+            using (var xMain = TestProject.Open())
+            {
+                NewGroup("PTS1", P(0, 0, 10, 0, 0, "1", "A"), P(5, 5, 11, 0, 5, "2", "B"));
+                const System.Reflection.BindingFlags xAny = System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance;
+                using (var xForm = new frmLDTPtsData(xMain.ActiveDocument, "Points Data"))
+                {
+                    void Call(string xName) => typeof(frmLDTPtsData).GetMethod(xName, xAny).Invoke(xForm, new object[] { null, EventArgs.Empty });
+                    Call("mnuShowFormatGridRL_Click");
+                    DataGridView xDGV = (DataGridView)typeof(frmLDTPtsData).GetField("DGVPointsData", xAny).GetValue(xForm);
+                    xDGV.CurrentCell = xDGV.Rows[0].Cells[2];
+                    // The grid has no X and Y to match a point on, so the point at the origin stays.
+                    Call("mnuDelCurr_Click");
+                }
+                PointGroups.Name = "PTS1";
+                Assert.Equal(2, PointGroups.GetList().Count);
+            }
+        }
+
+        [Fact]
         public void EditsAreSavedAndTheGroupIsWrittenToReports()
         {
             using (TestProject.Open())

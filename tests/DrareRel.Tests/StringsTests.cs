@@ -78,7 +78,7 @@ namespace DrareRel.Tests
                 string xXml = TestProject.PathOf("strings.xml");
                 File.WriteAllText(xXml, "<LandXML><PlanFeatures>" +
                     "<PlanFeature name=\"K1\"><Feature><Property label=\"type\" value=\"MXMasterString\"/><Property label=\"chainage\" value=\"0 10\"/></Feature><PntList3D>0 0 1 10 0 2</PntList3D></PlanFeature>" +
-                    "<PlanFeature name=\"K2\"><Feature><Property label=\"type\" value=\"MXMasterString\"/><Property label=\"chainage\" value=\"5 9\"/></Feature><PntList3D>0 5 3 4 5 4</PntList3D></PlanFeature>" +
+                    "<PlanFeature name=\"K2\"><Feature><Property label=\"type\" value=\"MXMasterString\"/><Property label=\"chainage\" value=\"100\"/></Feature><PntList3D>0 5 3 4 5 4</PntList3D></PlanFeature>" +
                     "<PlanFeature name=\"E1\"><Feature><Property label=\"type\" value=\"MX3dString\"/></Feature><PntList3D>1 1 1 2 2 2 3 1 3</PntList3D></PlanFeature>" +
                     "</PlanFeatures></LandXML>");
                 // What Read From LandXML does with the chosen file.
@@ -92,7 +92,8 @@ namespace DrareRel.Tests
                 Assert.Equal(new[] { 0.0, 10 }, Strings.GetList().Select(p => p.Chainage));
                 Strings.Name = "K2";
                 Assert.Equal(new[] { 0.0, 4 }, Xs(Strings.GetList()));
-                Assert.Equal(new[] { 5.0, 9 }, Strings.GetList().Select(p => p.Chainage));
+                // A single chainage is the first point's; the next has none.
+                Assert.Equal(new[] { 100.0, -99999 }, Strings.GetList().Select(p => p.Chainage));
                 Strings.Name = "E1";
                 Assert.Equal(new[] { 1.0, 2, 3 }, Xs(Strings.GetList()));
                 Strings.MoveData("z", 1);

@@ -708,8 +708,8 @@ namespace DaldaDex
 
                 BCFunctions.OpenFile(xNameVIP);
             }
-            catch
-            { }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
         }
 
         private void SpShSE_PopupMenuShowing(object sender, DevExpress.XtraSpreadsheet.PopupMenuShowingEventArgs e)
@@ -740,8 +740,8 @@ namespace DaldaDex
 
                 BCFunctions.OpenFile(xNameSE);
             }
-            catch
-            { }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
         }
 
         private void SpShHIP_PopupMenuShowing(object sender, DevExpress.XtraSpreadsheet.PopupMenuShowingEventArgs e)
@@ -772,8 +772,8 @@ namespace DaldaDex
 
                 BCFunctions.OpenFile(xNameHIP);
             }
-            catch
-            { }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
         }
 
         private void mnumainSaveAllData_Click(object sender, EventArgs e)
@@ -805,8 +805,8 @@ namespace DaldaDex
                 SpShSettings.Document.SaveDocument(xName);
 
             }
-            catch
-            { }
+            catch (Exception ex)
+            { System.Windows.Forms.MessageBox.Show(ex.Message); }
 
         }
 

@@ -786,7 +786,7 @@ namespace DaldaDex
                 // The saved file is opened right after it is written.
                 DrareRel.BCFunctions.OpenFile(xClosePath);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
         private void SpShCL_PopupMenuShowing(object sender, DevExpress.XtraSpreadsheet.PopupMenuShowingEventArgs e)
@@ -809,7 +809,7 @@ namespace DaldaDex
                 SpShCL.Document.SaveDocument(xClosePath);
                 DrareRel.BCFunctions.OpenFile(xClosePath);
             }
-            catch { }
+            catch (Exception ex) { MessageBox.Show(ex.Message); }
         }
 
 

@@ -43,7 +43,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         private void SpShChOsRl_PopupMenuShowing(object sender, DevExpress.XtraSpreadsheet.PopupMenuShowingEventArgs e)
@@ -72,7 +72,7 @@ namespace DaldaDex
             }
             catch (Exception ex)
             {
-
+                MessageBox.Show(ex.Message);
             }
         }
         private void ProcessString()

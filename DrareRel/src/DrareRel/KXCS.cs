@@ -85,6 +85,7 @@ namespace DrareRel
                 try
                 {
                     System.Runtime.Serialization.IFormatter br = new System.Runtime.Serialization.Formatters.Binary.BinaryFormatter();
+                    br.Binder = new SectionBinder();
                     CS = (gcKXCS)br.Deserialize(fs);
                 }
                 catch (Exception ex)
@@ -106,6 +107,25 @@ namespace DrareRel
                 CS = new gcKXCS();
             }
 
+        }
+
+        /// <summary>
+        /// Lets a section file name only the types a section is made of; any other type fails the
+        /// read as a file in another format does.
+        /// </summary>
+        sealed class SectionBinder : System.Runtime.Serialization.SerializationBinder
+        {
+            public override Type BindToType(string assemblyName, string typeName)
+            {
+                Type xType = Type.GetType(typeName + ", " + assemblyName);
+                foreach (System.Reflection.FieldInfo xField in typeof(gcKXCS).GetFields())
+                {
+                    Type xItem = xField.FieldType.GetGenericArguments()[0];
+                    if (xType == typeof(gcKXCS) || xType == xField.FieldType || xType == xItem || xType == xItem.MakeArrayType())
+                        return xType;
+                }
+                throw new System.Runtime.Serialization.SerializationException(typeName);
+            }
         }
 
         public static void Searilize()

@@ -430,8 +430,9 @@ namespace DrareRel
                 catch (Exception)
                 {
                 }
-                // The point is matched on X and Y only.
-                PointGroups.DeletePoint(Convert.ToDouble(RS[0]), Convert.ToDouble(RS[1]));
+                // The point is matched on X and Y only. A view without them throws here, so
+                // nothing is deleted and no deletion is reported.
+                PointGroups.DeletePoint(double.Parse(RS[0]), double.Parse(RS[1]));
 
                 PointGroups.PopDGVByFormat(DGVPointsData, SStripLabel, BelviLio.PointFormat, ref mRowNo);
                 SStripLabel.Text += " Current Point Deleted";

@@ -755,8 +755,9 @@ namespace DrareRel
                 {
                     double xCH = -99999;
                     // Chainage comes from the matching position of CHData only when that text is
-                    // longer than one character. Otherwise every point gets -99999.
-                    if (CHData.Length > 1)
+                    // longer than one character and holds that position. Otherwise the point gets
+                    // -99999.
+                    if (CHData.Length > 1 && i < xCArr.Length)
                     {
                         xCH = Convert.ToDouble (xCArr[i]);
                     }

@@ -16,28 +16,30 @@ namespace DrareRel
     /// </summary>
     public static class gLDTDrawPlan
     {
-        static string mHIPLineType = "";
-        static string mCLLineType = "";
+        // Each setting starts at its GetSettings default, so a setting that fails to load
+        // leaves the ones after it at their defaults.
+        static string mHIPLineType = "SOLID";
+        static string mCLLineType = "SOLID";
 
         static short mCLColorIndex;
         static short mHIPColorIndex;
-        static bool mCLDraw;
-        static bool mHIPDraw;
+        static bool mCLDraw = true;
+        static bool mHIPDraw = true;
 
-        static double mPlanHIPDBCol1W;
-        static double mPlanHIPDBCol2W;
+        static double mPlanHIPDBCol1W = 20;
+        static double mPlanHIPDBCol2W = 30;
 
         static gFont mFontHIPCh = gFonts.GetByID("100");
         static gFont mFontHIPDB = gFonts.GetByID("100");
 
-        static bool mPlanChainageRight;
+        static bool mPlanChainageRight = true;
         static bool mPlanChainageLeft;
-        static bool mPlanCurveShow;
+        static bool mPlanCurveShow = true;
 
-        static double mPlanTextCDStartOS2;
-        static double mPlanTextCDStartOS1;
-        static double mPlanTextChOS;
-        static int mPlanTextChInc;
+        static double mPlanTextCDStartOS2 = 150;
+        static double mPlanTextCDStartOS1 = 100;
+        static double mPlanTextChOS = 50;
+        static int mPlanTextChInc = 20;
 
         /// <summary>
         /// Each part erases its own tagged entities before redrawing, so calling this again
@@ -490,13 +492,13 @@ namespace DrareRel
         /// <summary>
         /// A point with Remark "N" acts as a pen-up. It closes the current spline-fitted polyline
         /// and starts a new one, and the point itself is not drawn. Consecutive breaks add empty
-        /// polylines. No erase is done here, so repeated plan draws add further copies of the
-        /// strings.
+        /// polylines. The string's earlier polylines are erased first, so a redraw replaces them.
         /// </summary>
         static void DrawString1(vdDocument xVDDoc, string xName, string xLineType, short xColour)
         {
             try
             {
+                BCFunctions.EraseByName(xVDDoc, "STR-" + xName);
                 string xPath = BCFunctions.GetFullFileName("STR-" + xName);
 
                 // Strings.GetList reads whichever string Name is set to, so this assignment must

@@ -594,7 +594,7 @@ namespace DrareRel
                 }
                 else
                 {
-                    xBlock = mvdDoc.Blocks.FindName(xLSDef.V2);
+                    xBlock = mvdDoc.Blocks.FindName(xLSDef.V2.Replace(".dxf", ""));
                 }
 
                 // Rows come from mTempPoints. When the file cannot be read, nothing is drawn but
@@ -2689,7 +2689,7 @@ namespace DrareRel
 
                             if (ch1 < mChFrom && ch2 < mChTo)
                             {
-                                d1 = xDefaultE + (mChFrom - ch1) * (d1 - xDefaultE) / (ch2 - ch1);
+                                d1 = xDefaultE + (mChFrom - ch1) * (d2 - xDefaultE) / (ch2 - ch1);
                                 ch1 = mChFrom;
                             }
 
@@ -2740,13 +2740,13 @@ namespace DrareRel
                         {
                             if (mChFrom < ch1 && mChTo < ch2)
                             {
-                                d2 = xDefaultE + (mChTo - ch1) * (d2 - xDefaultE) / (ch2 - ch1);
+                                d2 = d1 + (mChTo - ch1) * (d2 - d1) / (ch2 - ch1);
                                 ch2 = mChTo;
                             }
 
                             if (ch1 < mChFrom && ch2 < mChTo)
                             {
-                                d1 = xDefaultE + (mChFrom - ch1) * (d2 - xDefaultE) / (ch2 - ch1);
+                                d1 = d1 + (mChFrom - ch1) * (d2 - d1) / (ch2 - ch1);
                                 ch1 = mChFrom;
                             }
 
@@ -2797,12 +2797,12 @@ namespace DrareRel
                         {
                             if (mChFrom < ch1 && mChTo < ch2)
                             {
-                                d2 = xDefaultE + (mChTo - ch1) * (d2 - xDefaultE) / (ch2 - ch1);
+                                d2 = d1 + (mChTo - ch1) * (d2 - d1) / (ch2 - ch1);
                                 ch2 = mChTo;
                             }
                             if (ch1 < mChFrom && ch2 < mChTo)
                             {
-                                d1 = xDefaultE + (mChFrom - ch1) * (d2 - xDefaultE) / (ch2 - ch1);
+                                d1 = d1 + (mChFrom - ch1) * (d2 - d1) / (ch2 - ch1);
                                 ch1 = mChFrom;
                             }
 
