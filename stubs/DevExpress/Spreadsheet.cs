@@ -466,34 +466,28 @@ namespace DevExpress.Spreadsheet
             return rows;
         }
 
-        /// <summary>Writes every sheet (name, text and numbers) as .xls, whatever the extension.</summary>
+        /// <summary>Writes every sheet (name, text and numbers) as .xls, whatever the extension; a
+        /// file that cannot be written throws to the caller.</summary>
         public bool SaveDocument(string path)
         {
-            try
+            var wb = new HSSFWorkbook();
+            foreach (var ws in Worksheets)
             {
-                var wb = new HSSFWorkbook();
-                foreach (var ws in Worksheets)
+                ISheet sh = wb.CreateSheet(NPOI.SS.Util.WorkbookUtil.CreateSafeSheetName(ws.Name));
+                foreach (var kv in ws.Store.OrderBy(k => k.Key))
                 {
-                    ISheet sh = wb.CreateSheet(NPOI.SS.Util.WorkbookUtil.CreateSafeSheetName(ws.Name));
-                    foreach (var kv in ws.Store.OrderBy(k => k.Key))
-                    {
-                        int r = (int)(kv.Key / (Worksheet.MaxColumn + 1)), c = (int)(kv.Key % (Worksheet.MaxColumn + 1));
-                        CellValue v = kv.Value.Value;
-                        if (v.IsEmpty || r > 65535 || c > 255) continue;
-                        ICell cell = (sh.GetRow(r) ?? sh.CreateRow(r)).CreateCell(c);
-                        if (v.IsNumeric) cell.SetCellValue(v.Number); else cell.SetCellValue(v.ToString());
-                    }
+                    int r = (int)(kv.Key / (Worksheet.MaxColumn + 1)), c = (int)(kv.Key % (Worksheet.MaxColumn + 1));
+                    CellValue v = kv.Value.Value;
+                    if (v.IsEmpty || r > 65535 || c > 255) continue;
+                    ICell cell = (sh.GetRow(r) ?? sh.CreateRow(r)).CreateCell(c);
+                    if (v.IsNumeric) cell.SetCellValue(v.Number); else cell.SetCellValue(v.ToString());
                 }
-                int active = Worksheets.ToList().IndexOf(Worksheets.ActiveWorksheet);
-                wb.SetActiveSheet(active);
-                wb.SetSelectedTab(active);
-                using (var fs = File.Create(path)) wb.Write(fs);
-                return true;
             }
-            catch (Exception)
-            {
-                return false;
-            }
+            int active = Worksheets.ToList().IndexOf(Worksheets.ActiveWorksheet);
+            wb.SetActiveSheet(active);
+            wb.SetSelectedTab(active);
+            using (var fs = File.Create(path)) wb.Write(fs);
+            return true;
         }
     }
 }
