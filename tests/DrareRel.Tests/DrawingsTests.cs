@@ -190,6 +190,10 @@ namespace DrareRel.Tests
                 }
 
                 List<double> xWhole = Ramps(0, 300);
+                // The band's upright chainage labels each stand at their own chainage.
+                List<vdText> xLabels = xMain.ActiveDocument.ActiveLayOut.Entities.OfType<vdText>().Where(t => t.Rotation == Math.PI / 2).ToList();
+                Assert.Equal(6, xLabels.Count);
+                Assert.All(xLabels, t => Assert.Equal(double.Parse(t.TextString), t.InsertionPoint.x, 2));
                 // From inside the lower start ramp to inside both end ramps: cut short, each keeps its slope.
                 Assert.Equal(xWhole, Ramps(xCurve.mPtTanToSp.CH + 15, xCurve.mPtArcToSp.CH + 5));
             }

@@ -1882,7 +1882,7 @@ namespace DrareRel
             try
             {
                 vdText xText = new vdText(mvdDoc);
-                xText.InsertionPoint = InsPoint;
+                xText.InsertionPoint = new gPoint(InsPoint.x, InsPoint.y, InsPoint.z);
                 xText.TextString = xStr;
                 xText.PenColor.ColorIndex = xColor;
 
