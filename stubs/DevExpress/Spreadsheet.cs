@@ -21,7 +21,7 @@ namespace DevExpress.Spreadsheet
     {
         WorksheetCollection Worksheets { get; }
         bool LoadDocument(string path);
-        bool SaveDocument(string path);
+        void SaveDocument(string path);
         void BeginUpdate();
         void EndUpdate();
     }
@@ -468,7 +468,7 @@ namespace DevExpress.Spreadsheet
 
         /// <summary>Writes every sheet (name, text and numbers) as .xls, whatever the extension; a
         /// file that cannot be written throws to the caller.</summary>
-        public bool SaveDocument(string path)
+        public void SaveDocument(string path)
         {
             var wb = new HSSFWorkbook();
             foreach (var ws in Worksheets)
@@ -487,7 +487,6 @@ namespace DevExpress.Spreadsheet
             wb.SetActiveSheet(active);
             wb.SetSelectedTab(active);
             using (var fs = File.Create(path)) wb.Write(fs);
-            return true;
         }
     }
 }
